@@ -61,10 +61,12 @@ namespace WelneNia
             PFontPos = (int)sPFontPos.Value;
 
             // Sizes on the panel are thousandths of the picture's longer side, so a frame looks the
-            // same at every resolution. The ratio is the sides' width to the top and bottom's.
+            // same at every resolution. The ratio is the sides' width to the top and bottom's. The
+            // inner border lies between the picture and the frame.
             double unit = Math.Max(PicWidth, PicHeight) / 1000.0;
-            P_Top = (int)Math.Round(PBorderWidth * unit);
-            P_Left = (int)Math.Round(PBorderWidth * PBorderRatio * unit);
+            double inner = PInnerBorderWidth * unit;
+            P_Top = (int)Math.Round(PBorderWidth * unit + inner);
+            P_Left = (int)Math.Round(PBorderWidth * PBorderRatio * unit + inner);
             P_NewWidth = PicWidth + 2 * P_Left;
             P_NewHeight = PicHeight + 2 * P_Top;
             P_Radius = Math.Min((int)Math.Round(PBorderCornerRadius * unit), Math.Min(PicWidth, PicHeight) / 2);
@@ -102,7 +104,6 @@ namespace WelneNia
             DrawingVisual over = new DrawingVisual();
             using (DrawingContext dc = over.RenderOpen())
             {
-                double inner = PInnerBorderWidth * unit;
                 if (inner > 0)
                 {
                     double d = inner / 2;
@@ -146,7 +147,8 @@ namespace WelneNia
         /// <summary>
         /// Title (bold), then author and date, placed by PFontPos: 0 both centred in the bottom
         /// band; 1 title left and author, date right in the bottom band; 2 title in the top band,
-        /// author and date in the bottom band; 3 over the picture's lower right corner.
+        /// author and date in the bottom band; 3 both centred in the top band; 4 and 5 over the
+        /// picture's lower left and lower right corner.
         /// </summary>
         private void PDrawLabels(DrawingContext dc, double unit, Rect picture, Brush brush)
         {
@@ -159,25 +161,33 @@ namespace WelneNia
                 new Typeface(family, FontStyles.Normal, FontWeights.Bold, FontStretches.Normal), size, brush, 1.0);
             FormattedText second = new FormattedText(byline, CultureInfo.CurrentCulture, FlowDirection.LeftToRight,
                 new Typeface(family, FontStyles.Normal, FontWeights.Normal, FontStretches.Normal), size, brush, 1.0);
-            double bandTop = picture.Bottom, band = P_NewHeight - picture.Bottom, gap = size;
+            double bottom = picture.Bottom, band = P_NewHeight - picture.Bottom, gap = size;
+            double both = title.Height + second.Height;
             switch (PFontPos)
             {
                 case 1:
-                    dc.DrawText(title, new Point(picture.Left, bandTop + (band - title.Height) / 2));
-                    dc.DrawText(second, new Point(picture.Right - second.Width, bandTop + (band - second.Height) / 2));
+                    dc.DrawText(title, new Point(picture.Left, bottom + (band - title.Height) / 2));
+                    dc.DrawText(second, new Point(picture.Right - second.Width, bottom + (band - second.Height) / 2));
                     break;
                 case 2:
                     dc.DrawText(title, new Point((P_NewWidth - title.Width) / 2, (picture.Top - title.Height) / 2));
-                    dc.DrawText(second, new Point((P_NewWidth - second.Width) / 2, bandTop + (band - second.Height) / 2));
+                    dc.DrawText(second, new Point((P_NewWidth - second.Width) / 2, bottom + (band - second.Height) / 2));
                     break;
                 case 3:
-                    dc.DrawText(title, new Point(picture.Right - gap - title.Width, picture.Bottom - gap - second.Height - title.Height));
-                    dc.DrawText(second, new Point(picture.Right - gap - second.Width, picture.Bottom - gap - second.Height));
+                    dc.DrawText(title, new Point((P_NewWidth - title.Width) / 2, (picture.Top - both) / 2));
+                    dc.DrawText(second, new Point((P_NewWidth - second.Width) / 2, (picture.Top - both) / 2 + title.Height));
+                    break;
+                case 4:
+                    dc.DrawText(title, new Point(picture.Left + gap, bottom - gap - both));
+                    dc.DrawText(second, new Point(picture.Left + gap, bottom - gap - second.Height));
+                    break;
+                case 5:
+                    dc.DrawText(title, new Point(picture.Right - gap - title.Width, bottom - gap - both));
+                    dc.DrawText(second, new Point(picture.Right - gap - second.Width, bottom - gap - second.Height));
                     break;
                 default:
-                    double y = bandTop + (band - title.Height - second.Height) / 2;
-                    dc.DrawText(title, new Point((P_NewWidth - title.Width) / 2, y));
-                    dc.DrawText(second, new Point((P_NewWidth - second.Width) / 2, y + title.Height));
+                    dc.DrawText(title, new Point((P_NewWidth - title.Width) / 2, bottom + (band - both) / 2));
+                    dc.DrawText(second, new Point((P_NewWidth - second.Width) / 2, bottom + (band - both) / 2 + title.Height));
                     break;
             }
         }
@@ -221,7 +231,7 @@ namespace WelneNia
         }
 
         /// <summary>
-        /// Sets the frame panel (frame colour white tinted by grey: 0 black, 255 white) and applies it.
+        /// Sets the frame panel (frame colour white tinted by grey: 0 black, 255 white; no glow) and applies it.
         /// </summary>
         private void PPreset(double width, double ratio, double grey, double inner, double alpha, double blur)
         {
@@ -236,6 +246,7 @@ namespace WelneNia
             bFrameFontColor.Background = new SolidColorBrush(grey < 128 ? light : dark);
             sPAlpha.Value = alpha;
             sPBlur.Value = blur;
+            sPBorderGlow.Value = 0;
             PublishClick(this, new RoutedEventArgs());
         }
 
@@ -259,30 +270,30 @@ namespace WelneNia
             PPreset(100, 1, 255, 0, 100, 0);
         }
 
-        // Black frames with a white inner border of 0, 3 and 30.
+        // Black frames 0, 3 and 30 wide with a white inner border (and a white one with a black border).
         private void P_bw0Click(object sender, RoutedEventArgs e)
         {
-            PPreset(50, 1, 0, 0, 100, 0);
+            PPreset(0, 1, 0, 2, 100, 0);
         }
 
         private void P_bw3Click(object sender, RoutedEventArgs e)
         {
-            PPreset(50, 1, 0, 3, 100, 0);
+            PPreset(3, 1, 0, 2, 100, 0);
         }
 
         private void P_bw30Click(object sender, RoutedEventArgs e)
         {
-            PPreset(50, 1, 0, 30, 100, 0);
+            PPreset(30, 1, 0, 2, 100, 0);
         }
 
         private void P_bw30WhiteClick(object sender, RoutedEventArgs e)
         {
-            PPreset(50, 1, 255, 30, 100, 0);
+            PPreset(30, 1, 255, 2, 100, 0);
         }
 
         private void P_BlackWideClick(object sender, RoutedEventArgs e)
         {
-            PPreset(200, 1, 0, 0, 100, 0);
+            PPreset(250, 1, 0, 0, 100, 0);
         }
 
         private void P_Black3Click(object sender, RoutedEventArgs e)

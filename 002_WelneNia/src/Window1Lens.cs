@@ -42,8 +42,8 @@ namespace WelneNia
 
         private void CRLMainCall()
         {
-            // Slider -50..50 gives k = -0.1..0.1: negative undoes barrel distortion, positive pincushion.
-            CRL_K = sCRDistortion.Value / 500;
+            // Slider -100..100 gives k = -0.1..0.1: negative undoes barrel distortion, positive pincushion.
+            CRL_K = sCRDistortion.Value / 1000;
             // With k > 0 the corners would sample beyond the picture; 1 / (1 + k) maps them onto the corners.
             CRL_Zoom = (CRL_K > 0) ? 1 / (1 + CRL_K) : 1;
             CRL_Vignette = sCRVignette.Value / 100;
@@ -111,7 +111,7 @@ namespace WelneNia
         // Corrects barrel distortion.
         private void CR_DistortionClick(object sender, RoutedEventArgs e)
         {
-            CRLPreset(-10, 0, 50, 0, 0);
+            CRLPreset(-25, 0, 50, 0, 0);
         }
 
         private void CR_VignetteClick(object sender, RoutedEventArgs e)

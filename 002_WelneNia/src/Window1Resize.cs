@@ -7,7 +7,7 @@ namespace WelneNia
     {
         // The resize kernels in the order of sRMethode: fast and soft to slow and crisp.
         private static readonly ConvolutionCore[] RCores = new ConvolutionCore[] {
-            new CubicBSplineCore(), new MitchellCore(), new CubicConvolutionCore(), new Lanzosh3Core(), new Lanzosh8Core() };
+            new MitchellCore(), new CubicConvolutionCore(), new Lanzosh3Core(), new Lanzosh8Core() };
         private static readonly VSharpenCore RSharpen = new VSharpenCore();
 
         private static int R_Mode = 0; // 0 fit into the size, 1 fill it and cut the overflow (centred), 2 only shrink to fit
