@@ -88,7 +88,7 @@ namespace WelneNia
             AddToolTip(NFPanelRadius, "Radius", "Radius der Weichzeichnung", "Schwache Weichzeichnung (schnell)", "Starke Weichzeichnung (langsam)");
             AddToolTip(NFPanelDelta, "Empfindl.", "Empfindlichkeit für Gleichmäßigkeit", "Nur die gleichmäßigsten Bereiche werden weichgezeichnet", "Nur die kontrastreichsten Bereiche werden nicht weichgezeichnet");
             AddToolTip(NFPanelSharpen, "Schärfe", "Schärfe kontrastreicher Details erhöhen", "Schwach", "Stark");
-            AddToolTip(NFPanelAlpha, "Weichz.", "Stärke der Weichzeichnung", "Schwache Weichzeichnung", "Starke Weichzeichnung");
+            AddToolTip(NFPanelAlpha, "Unschärfe", "Stärke der Weichzeichnung", "Schwache Weichzeichnung", "Starke Weichzeichnung");
 
             SetInlines(tbDWTInfo, "Wavelet-Verfahren zur <Bold>Rauschunterdrückung</Bold>. Eignet sich auch zum Filtern feiner Details.");
             AddToolTip(DWTPanelThreshold, "Y-Stufe", "Feine Details unterhalb der eingestellten Stufe werden entfernt", "Schwache Rauschunterdrückung", "Starke Rauschunterdrückung");
@@ -113,7 +113,7 @@ namespace WelneNia
             AddToolTip(PPanelBorderRatio, "Verhältnis", "Verhältnis der Seiten", "Schmaler Rahmen an den Seiten, breit oben und unten", "Schmaler Rahmen oben und unten, breit an den Seiten");
             AddToolTip(PPanelBorderCornerRadius, "Ecken", "Eckenradius des Rahmens", "Kleine Ecken", "Große Ecken");
             AddToolTip(PPanelBorderGlow, "Verlauf", "Halbtransparenter Verlauf am Rand", "Kurzer Verlauf", "Langer Verlauf");
-            AddToolTip(PPanelBorderBlur, "Weichz.", "Weichzeichnung unter dem halbtransparenten Rahmen", "Schwache Weichzeichnung", "Starke Weichzeichnung");
+            AddToolTip(PPanelBorderBlur, "Unschärfe", "Weichzeichnung unter dem halbtransparenten Rahmen", "Schwache Weichzeichnung", "Starke Weichzeichnung");
             AddToolTip(PPanelFontSize, "Größe", "Schriftgröße (eine zu große Schrift wird auf dem Rahmen eventuell nicht angezeigt)", "Kleine Schrift", "Große Schrift");
             AddToolTip(PPanelFontName, "Schrift", "Name der Schrift");
             AddToolTip(PPanelFontPos, "Vorgabe", "Position der Beschriftungen. Wählen Sie eine der Varianten");

@@ -105,8 +105,8 @@ namespace WelneNia
         }
 
         /// <summary>
-        /// Sets the element's caption to title (a TextBlock's own text; for a panel, its first
-        /// child when that is an unnamed caption TextBlock; an empty title leaves the caption)
+        /// Sets the element's caption to title (a TextBlock's own text; for a panel, its unnamed
+        /// caption TextBlock when it has one; an empty title leaves the caption)
         /// and its ToolTip to the title in bold, the description and, for a slider, what its low
         /// and high ends do.
         /// </summary>
@@ -117,10 +117,20 @@ namespace WelneNia
             {
                 TextBlock caption = element as TextBlock;
                 Panel panel = element as Panel;
-                if (caption == null && panel != null && panel.Children.Count > 0)
+                if (caption == null && panel != null)
                 {
-                    caption = panel.Children[0] as TextBlock;
-                    if (caption != null && caption.Name != "") caption = null;
+                    // The caption precedes the panel's slider or text boxes; named TextBlocks
+                    // and those after them are buttons of their own (such as the X between sizes).
+                    foreach (UIElement child in panel.Children)
+                    {
+                        if (child is Control) break;
+                        TextBlock childText = child as TextBlock;
+                        if (childText != null && childText.Name == "")
+                        {
+                            caption = childText;
+                            break;
+                        }
+                    }
                 }
                 if (caption != null) caption.Text = title;
             }

@@ -222,7 +222,7 @@ namespace WelneNia
 
             AddToolTip(tbUpperBFAutoLvls, "Autopoziomy", tbUpperAutoLevels);
             AddToolTip(tbUpperBFBoost, "Wzmocnienie", "Wzmocnij kolory zdjęcia");
-            AddToolTip(tbUpperBFBW, "Cz-B", "Przekształć na czarno-białe");
+            AddToolTip(tbUpperBFBW, "Cz/B", "Przekształć na czarno-białe");
             AddToolTip(tbUpperBFSerpia, "Sepia", "Sepia");
             AddToolTip(tbUpperBFNegative, "Negatyw", "Negatyw");
 
