@@ -1,0 +1,31 @@
+// Replacement for Emgu.CV, written for this project: the enumerations and the colour type
+// that the slideshow generator names.
+
+namespace Emgu.CV.CvEnum
+{
+    /// <summary>Interpolation used by Image.Resize.</summary>
+    public enum INTER
+    {
+        CV_INTER_NN = 0,
+        CV_INTER_LINEAR = 1,
+        CV_INTER_CUBIC = 2,
+        CV_INTER_AREA = 3
+    }
+
+    /// <summary>Flip axes for Image._Flip; VERTICAL turns the rows upside down.</summary>
+    [System.Flags]
+    public enum FLIP
+    {
+        NONE = 0,
+        HORIZONTAL = 1,
+        VERTICAL = 2
+    }
+}
+
+namespace Emgu.CV.Structure
+{
+    /// <summary>Colour type of an image whose pixels are blue, green, red bytes.</summary>
+    public struct Bgr
+    {
+    }
+}
