@@ -138,24 +138,25 @@ namespace Tests
         [Fact]
         public void CopyIntoCentresASourceWithPaddedRows()
         {
-            var source = new Image<Bgr, byte>(7, 3);       // 21 bytes a row, padded to 24
-            var destination = new Image<Bgr, byte>(12, 6); // 36 bytes a row
+            var source = new Image<Bgr, byte>(5, 3);        // 15 bytes a row, padded to 16
+            var destination = new Image<Bgr, byte>(11, 6); // 33 bytes a row, padded to 36
             byte[] bytes = source.Bytes;
-            Assert.Equal(24 * 3, bytes.Length);
+            Assert.Equal(16 * 3, bytes.Length);
             for (int y = 0; y < 3; y++)
-                for (int x = 0; x < 21; x++)
-                    bytes[y * 24 + x] = (byte)(1 + y * 21 + x);
+                for (int x = 0; x < 15; x++)
+                    bytes[y * 16 + x] = (byte)(1 + y * 15 + x);
             source.Bytes = bytes;
 
             ProgramType.GetMethod("CopyInto").Invoke(null, new object[] { source, destination });
 
-            // 24 / 3 = 8 pixels a row from Bytes.Length: shifted by ((12 - 8) / 2, (6 - 3) / 2) = (2, 1) pixels.
+            // 16 / 3 = 5 pixels a row from Bytes.Length: shifted by ((11 - 5) / 2, (6 - 3) / 2) = (3, 1) pixels;
+            // both buffers are walked with their padded row lengths.
             byte[] result = destination.Bytes;
             for (int y = 0; y < 6; y++)
-                for (int x = 0; x < 36; x++)
+                for (int x = 0; x < 33; x++)
                 {
-                    bool inside = y >= 1 && y < 4 && x >= 6 && x < 27;
-                    Assert.Equal(inside ? 1 + (y - 1) * 21 + (x - 6) : 0, result[y * 36 + x]);
+                    bool inside = y >= 1 && y < 4 && x >= 9 && x < 24;
+                    Assert.Equal(inside ? 1 + (y - 1) * 15 + (x - 9) : 0, result[y * 36 + x]);
                 }
         }
 

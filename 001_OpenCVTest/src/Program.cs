@@ -139,11 +139,11 @@ namespace OpenCVTest
                 byte[] bytesDestination = destination.Bytes;
                 int count1 = bytesDestination.Length;
                 int count2 = bytesSource.Length;
-                int rowWidth1 = destination.Width * 3;
+                int rowWidth1 = bytesDestination.Length / destination.Height;
                 // Pixels per row are taken from the byte buffer length, not from Width. Rows with
                 // padding bytes therefore get the stride the buffer actually holds.
                 int rowWidth2srcreal = bytesSource.Length / source.Height / 3;
-                int rowWidth2src = rowWidth2srcreal * 3;
+                int rowWidth2src = bytesSource.Length / source.Height;
                 // These offsets centre the source in the destination. For a 600x400 source in a
                 // 720x480 frame, shiftX is 60 and shiftY is 40.
                 int shiftX = (destination.Width - rowWidth2srcreal) / 2;
