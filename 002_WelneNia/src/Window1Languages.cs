@@ -25,6 +25,9 @@ namespace WelneNia
             { "s_Mask", new[] { "sharpness mask", "четкостная маска", "Schärfemaske", "maska ostrości" } },
             { "s_Download", new[] { "A new version is available. Download and install it?", "Доступна новая версия. Скачать и установить?", "Eine neue Version ist verfügbar. Herunterladen und installieren?", "Dostępna jest nowa wersja. Pobrać i zainstalować?" } },
             { "s_DownloadComplete", new[] { "The update is installed. Restart the program to use the new version.", "Обновление установлено. Перезапустите программу, чтобы работать в новой версии.", "Das Update ist installiert. Starten Sie das Programm neu, um die neue Version zu verwenden.", "Aktualizacja została zainstalowana. Uruchom program ponownie, aby korzystać z nowej wersji." } },
+            { "s_OpenError", new[] { "Cannot open the picture:", "Не удалось открыть изображение:", "Das Bild kann nicht geöffnet werden:", "Nie można otworzyć obrazu:" } },
+            { "s_OutOfMemory", new[] { "Not enough memory for this picture.", "Недостаточно памяти для этого изображения.", "Nicht genug Speicher für dieses Bild.", "Za mało pamięci dla tego obrazu." } },
+            { "s_SaveError", new[] { "Cannot save the picture:", "Не удалось сохранить изображение:", "Das Bild kann nicht gespeichert werden:", "Nie można zapisać obrazu:" } },
         };
 
         public static string LocalString(string key)
