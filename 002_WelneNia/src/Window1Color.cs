@@ -65,7 +65,10 @@ namespace WelneNia
 
         // Colour boxes
 
-        /// <summary> Makes every colour box open the colour picker; called once by the start code </summary>
+        /// <summary>
+        /// Makes every colour box open the colour picker, draws the gradient toning's bars and
+        /// marks the black-and-white page shown first; called once by the start code.
+        /// </summary>
         private void InitColorBoxes()
         {
             Border[] boxes = { bM2PColor1Before, bM2PColor1After, bM2PColor2Before, bM2PColor2After,
@@ -73,6 +76,8 @@ namespace WelneNia
                 bYesNoDialogColor };
             foreach (Border box in boxes)
                 box.MouseLeftButtonUp += ColorBoxClick;
+            ACRefreshGradient();
+            tbBWL_L.FontWeight = FontWeights.Bold;
         }
 
         private void ColorBoxClick(object sender, MouseButtonEventArgs e)
