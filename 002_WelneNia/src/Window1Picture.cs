@@ -284,6 +284,8 @@ namespace WelneNia
                 case 4: BFMultiCore(i1, i2); break;
                 case 9: M2PMultiCore(i1, i2); break;
                 case 10: ACMultiCore(i1, i2); break;
+                case 11: LABCBMultiCore(i1, i2); break;
+                case 12: BWLMultiCore(i1, i2); break;
                 case 31: ApplySharpnessMaskMultiCore(i1, i2); break;
             }
         }
