@@ -100,8 +100,8 @@ namespace WelneNia
             PicFileName_Current = fileName;
             ShowResult(ViewImage, Pix);
             ShowResult(FMainImage, Pix);
-            HistoRefresh();
             ShowExif(fileName);
+            HistoRefresh();
             ShowInputPic(this, new RoutedEventArgs());
             return true;
         }
@@ -281,7 +281,10 @@ namespace WelneNia
         {
             switch (id)
             {
+                case 2: MaskMultiCore(i1, i2); break;
+                case 3: MaskPreviewMultiCore(i1, i2); break;
                 case 4: BFMultiCore(i1, i2); break;
+                case 5: AutoLevelsMultiCore(i1, i2); break;
                 case 9: M2PMultiCore(i1, i2); break;
                 case 10: ACMultiCore(i1, i2); break;
                 case 31: ApplySharpnessMaskMultiCore(i1, i2); break;

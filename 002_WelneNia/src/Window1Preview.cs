@@ -82,7 +82,7 @@ namespace WelneNia
         // Every filter slider: runs the preview of the tool whose panel holds the control
         private void GenPreview(object sender, RoutedEventArgs e)
         {
-            if (!StartUpCompleted || (Pix == null) || FilterAtWork || AtWork || (Preview_FullPix != null)) return;
+            if (!StartUpCompleted || (Pix == null) || FilterAtWork || AtWork) return;
             Preview_Sender = sender;
             PreviewSize = PreviewDefaultSize;
             for (DependencyObject d = sender as DependencyObject; d != null; d = Preview_Parent(d))
@@ -124,6 +124,8 @@ namespace WelneNia
         private void Preview_Cut(FilterGroup g)
         {
             if (Preview_ToolTip == null) Preview_Create();
+            // While Pix holds the cut, no filter, Ok or other preview may start
+            FilterAtWork = true;
             Preview_Group = g;
             Preview_FullPix = Pix;
             Preview_FullWidth = PicWidth;
@@ -174,7 +176,6 @@ namespace WelneNia
             PicSize = 3 * w * h;
             // Without an output of its own, a filter that stops early leaves nothing to show
             PixOutput = null;
-            SetOutputSize(w, h);
         }
 
         private void Preview_BeforeFilter()
@@ -213,6 +214,7 @@ namespace WelneNia
             SetOutputSize(Preview_FullOutputWidth, Preview_FullOutputHeight);
             Preview_FullPix = null;
             Preview_FullOutput = null;
+            FilterAtWork = false;
             if (Preview_Sender != Preview_LastSender)
             {
                 // A preview raised by another control opens beside that control
