@@ -287,6 +287,8 @@ namespace WelneNia
                 case 5: AutoLevelsMultiCore(i1, i2); break;
                 case 9: M2PMultiCore(i1, i2); break;
                 case 10: ACMultiCore(i1, i2); break;
+                case 11: LABCBMultiCore(i1, i2); break;
+                case 12: BWLMultiCore(i1, i2); break;
                 case 31: ApplySharpnessMaskMultiCore(i1, i2); break;
             }
         }
