@@ -9,7 +9,6 @@ using FlickrNet;
 using Google.GData.Photos;
 using Google.GData.Extensions.MediaRss;
 using Google.GData.Client;
-using Windows7.DesktopIntegration;
 
 namespace WelneNia
 {

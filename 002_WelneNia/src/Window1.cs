@@ -8,11 +8,9 @@ using System.Windows.Threading;
 using Microsoft.Win32;
 using ExifLib;
 using Google.GData.Photos;
-using OAuthHelper;
 using FlickrNet;
-using Windows7.DesktopIntegration.WindowsForms;
 using Google.GData;
-using ICSharpCode.SharpZipLib.Checksums;
+using ICSharpCode.SharpZipLib.Checksum;
 using ICSharpCode.SharpZipLib.Zip;
 
 namespace WelneNia
