@@ -48,6 +48,11 @@ namespace WelneNia
             { "s_VSlideshow", new[] { "Video slideshow:", "Видео-слайдшоу:", "Video-Diashow:", "Pokaz slajdów wideo:" } },
             { "s_VSlideshowDone", new[] { "Video slideshow saved:", "Видео-слайдшоу сохранено:", "Video-Diashow gespeichert:", "Zapisano pokaz slajdów wideo:" } },
             { "s_VSlideshowError", new[] { "Video slideshow failed:", "Не удалось создать видео-слайдшоу:", "Video-Diashow fehlgeschlagen:", "Nie udało się utworzyć pokazu slajdów wideo:" } },
+            { "s_PreviewHint", new[] { "Drag the frame to move this window, drag a picture to see another part; a right click on the result picks the point to preview.", "Перетащите рамку, чтобы передвинуть окно, перетащите картинку, чтобы увидеть другую часть; щелчок правой кнопкой по результату выбирает точку предпросмотра.", "Rahmen ziehen verschiebt dieses Fenster, ein Bild ziehen zeigt einen anderen Ausschnitt; ein Rechtsklick auf das Ergebnis wählt die Stelle der Vorschau.", "Przeciągnij ramkę, aby przesunąć to okno, przeciągnij obraz, aby zobaczyć inną część; kliknięcie prawym przyciskiem na wyniku wybiera miejsce podglądu." } },
+            { "s_PreviewFailed", new[] { "no preview for these settings", "нет предпросмотра для этих настроек", "keine Vorschau für diese Einstellungen", "brak podglądu dla tych ustawień" } },
+            { "s_MaskApply", new[] { "Applying the mask", "Применение маски", "Maske anwenden", "Nakładanie maski" } },
+            { "s_MaskPreview", new[] { "Mask preview", "Просмотр маски", "Maskenvorschau", "Podgląd maski" } },
+            { "s_AutoLevels", new[] { "Auto levels", "Автоуровни", "Auto-Tonwert", "Automatyczne poziomy" } },
         };
 
         public static string LocalString(string key)
