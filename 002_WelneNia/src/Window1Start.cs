@@ -55,6 +55,8 @@ namespace WelneNia
             }
 
             ApplyLanguage(cfg.Language == "" ? "EN" : cfg.Language);
+            InitColorBoxes();
+            FtpLoadServers();
             if ((cfg.LastFolder != "") && Directory.Exists(cfg.LastFolder)) OpenFolder(cfg.LastFolder);
             if (PicFileName != "") LoadPicture(PicFileName);
 
