@@ -16,6 +16,7 @@ namespace WelneNia
         private double CR_Ratio = 1; // width / height kept while CRFixedRatio is set
         private double CR_FixedX, CR_FixedY; // the corner that stays in place while a corner is dragged
         private ImageSource CR_PictureBefore; // MainImage.Source before the crop drawing replaced it
+        private DrawingImage CR_Image; // the crop drawing shown in MainImage
 
         // Parameters of CRMultiCore (crop) and CRRotateMultiCore (turns and flips)
         private static double CRS_CenterX, CRS_CenterY, CRS_Cos, CRS_Sin;
@@ -31,7 +32,7 @@ namespace WelneNia
             if ((Pix != null) && (!FilterAtWork))
             {
                 // The first click shows the frame, the second one cuts it out.
-                if (!CR_ToolsShown)
+                if (!CRToolsStillShown())
                 {
                     CRShowTools();
                     return;
@@ -51,11 +52,12 @@ namespace WelneNia
         {
             if ((Pix != null) && (!FilterAtWork))
             {
+                CRCheckFrame();
                 Preview_LastFilterName = LocalString("s_CR");
                 Preview_Cut(FilterGroup.Crop);
                 Preview_BeforeFilter();
-                // The cut-out, turned by the frame's angle about its centre with the chosen kernel.
-                CRMainCall(PicWidth / 2.0, PicHeight / 2.0, PicWidth, PicHeight, CR_Angle);
+                // The preview's picture is the whole picture made Preview_Scale times smaller.
+                CRMainCall(CR_CenterX / Preview_Scale, CR_CenterY / Preview_Scale, CR_Width / Preview_Scale, CR_Height / Preview_Scale, CR_Angle);
                 Preview_AfterFilter();
             }
         }
@@ -171,9 +173,11 @@ namespace WelneNia
 
         // Crop frame on the main view
 
-        private void CRShowTools()
+        /// <summary>
+        /// A frame made for a picture of another size starts anew: 80% of the picture, centred.
+        /// </summary>
+        private void CRCheckFrame()
         {
-            // A frame made for a picture of another size starts anew: 80% of the picture, centred.
             if ((CR_PicWidth != PicWidth) || (CR_PicHeight != PicHeight) || (CR_Width < 1) || (CR_Height < 1))
             {
                 CR_PicWidth = PicWidth;
@@ -184,6 +188,11 @@ namespace WelneNia
                 CR_Height = CRFixedRatio ? CR_Width / CR_Ratio : PicHeight * 0.8;
                 CR_Angle = 0;
             }
+        }
+
+        private void CRShowTools()
+        {
+            CRCheckFrame();
             ShowInputPic(this, new RoutedEventArgs());
             CR_PictureBefore = MainImage.Source;
             Rect picture = new Rect(0, 0, PicWidth, PicHeight);
@@ -202,15 +211,27 @@ namespace WelneNia
             CR_MainDrawingGroup.ClipGeometry = new RectangleGeometry(picture);
             CR_ToolsShown = true;
             CRDraw();
-            MainImage.Source = new DrawingImage(CR_MainDrawingGroup);
+            CR_Image = new DrawingImage(CR_MainDrawingGroup);
+            MainImage.Source = CR_Image;
         }
 
         private void CRHideTools()
         {
             CR_ToolsShown = false;
             CRStopMoving();
-            MainImage.Source = CR_PictureBefore;
+            if (MainImage.Source == CR_Image) MainImage.Source = CR_PictureBefore;
             CR_PictureBefore = null;
+            CR_Image = null;
+        }
+
+        /// <summary>
+        /// False (and the tools count as hidden) once another picture took MainImage's place, as
+        /// after opening a picture, Undo or accepting a result.
+        /// </summary>
+        private bool CRToolsStillShown()
+        {
+            if (CR_ToolsShown && (MainImage.Source != CR_Image)) CRHideTools();
+            return CR_ToolsShown;
         }
 
         private void CRDraw()
@@ -308,6 +329,7 @@ namespace WelneNia
 
         private void CRMouseDown(MouseButtonEventArgs e, bool rotate)
         {
+            if (!CRToolsStillShown()) return;
             Point p = CRMousePoint(e);
             CR_oldX = p.X;
             CR_oldY = p.Y;
@@ -331,6 +353,7 @@ namespace WelneNia
 
         private void CRMouseMove(MouseEventArgs e)
         {
+            if (!CRToolsStillShown()) return;
             Point p = CRMousePoint(e);
             if (CR_RotatingInProgress)
             {
@@ -358,6 +381,7 @@ namespace WelneNia
 
         private void CRMouseUp(MouseButtonEventArgs e)
         {
+            if (!CRToolsStillShown()) return;
             CRStopMoving();
             CRDraw();
         }
