@@ -53,6 +53,11 @@ namespace WelneNia
             { "s_MaskApply", new[] { "Applying the mask", "Применение маски", "Maske anwenden", "Nakładanie maski" } },
             { "s_MaskPreview", new[] { "Mask preview", "Просмотр маски", "Maskenvorschau", "Podgląd maski" } },
             { "s_AutoLevels", new[] { "Auto levels", "Автоуровни", "Auto-Tonwert", "Automatyczne poziomy" } },
+            { "s_CR", new[] { "Crop", "Обрезка", "Zuschneiden", "Kadrowanie" } },
+            { "s_Rotate", new[] { "Rotate and flip", "Поворот и отражение", "Drehen und Spiegeln", "Obrót i odbicie" } },
+            { "s_CRL", new[] { "Lens correction", "Коррекция искажений объектива", "Objektivkorrektur", "Korekcja obiektywu" } },
+            { "s_R", new[] { "Resize", "Изменение размера", "Größe ändern", "Zmiana rozmiaru" } },
+            { "s_P", new[] { "Frame", "Рамка", "Rahmen", "Ramka" } },
         };
 
         public static string LocalString(string key)

@@ -290,6 +290,12 @@ namespace WelneNia
                 case 11: LABCBMultiCore(i1, i2); break;
                 case 12: BWLMultiCore(i1, i2); break;
                 case 31: ApplySharpnessMaskMultiCore(i1, i2); break;
+                case 40: CRMultiCore(i1, i2); break;
+                case 41: CRRotateMultiCore(i1, i2); break;
+                case 42: CRLMultiCore(i1, i2); break;
+                case 43: RMultiCoreH(i1, i2); break;
+                case 44: RMultiCoreV(i1, i2); break;
+                case 45: PMultiCore(i1, i2); break;
             }
         }
 
