@@ -154,6 +154,45 @@ namespace WelneNia
 
 
     /// <summary>
+    /// A user preset of one tool panel: its group ("BF", "CR", ...) and the values of the panel's
+    /// named controls, each by the control's name.
+    /// </summary>
+    public class UserPreset : PresetCommonSettings
+    {
+        public class Setting
+        {
+            private string name = "";
+            public string Name
+            {
+                get { return name; }
+                set { name = value; }
+            }
+
+            private string value = "";
+            public string Value
+            {
+                get { return this.value; }
+                set { this.value = value; }
+            }
+        }
+
+        private string group = "";
+        public string Group
+        {
+            get { return group; }
+            set { group = value; }
+        }
+
+        private List<Setting> values = new List<Setting>();
+        public List<Setting> Values
+        {
+            get { return values; }
+            set { values = value; }
+        }
+    }
+
+
+    /// <summary>
     /// A user batch: the preset settings plus an ordered list of steps. ObservableCollection lets
     /// bound lists update on add and remove.
     /// </summary>

@@ -30,6 +30,10 @@ namespace WelneNia
             { "s_OpenError", new[] { "Cannot open the picture:", "Не удалось открыть изображение:", "Das Bild kann nicht geöffnet werden:", "Nie można otworzyć obrazu:" } },
             { "s_OutOfMemory", new[] { "Not enough memory for this picture.", "Недостаточно памяти для этого изображения.", "Nicht genug Speicher für dieses Bild.", "Za mało pamięci dla tego obrazu." } },
             { "s_SaveError", new[] { "Cannot save the picture:", "Не удалось сохранить изображение:", "Das Bild kann nicht gespeichert werden:", "Nie można zapisać obrazu:" } },
+            { "s_Preset", new[] { "Preset", "Пресет", "Vorgabe", "Ustawienie" } },
+            { "s_PresetAdd", new[] { "New preset", "Новый пресет", "Neue Vorgabe", "Nowe ustawienie" } },
+            { "s_PresetAddMessage", new[] { "Name and color of the button on the top bar:", "Название и цвет кнопки на верхней панели:", "Name und Farbe der Schaltfläche in der oberen Leiste:", "Nazwa i kolor przycisku na górnym pasku:" } },
+            { "s_PresetMasks", new[] { "Store the mask settings too", "Сохранить и настройки маски", "Auch die Maskeneinstellungen speichern", "Zapisz także ustawienia maski" } },
         };
 
         public static string LocalString(string key)
