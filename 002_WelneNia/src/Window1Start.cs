@@ -57,6 +57,7 @@ namespace WelneNia
             ApplyLanguage(cfg.Language == "" ? "EN" : cfg.Language);
             InitColorBoxes();
             FtpLoadServers();
+            LoadUserPresets();
             if ((cfg.LastFolder != "") && Directory.Exists(cfg.LastFolder)) OpenFolder(cfg.LastFolder);
             if (PicFileName != "") LoadPicture(PicFileName);
 
