@@ -30,7 +30,6 @@ namespace WelneNia
             { "s_OpenError", new[] { "Cannot open the picture:", "Не удалось открыть изображение:", "Das Bild kann nicht geöffnet werden:", "Nie można otworzyć obrazu:" } },
             { "s_OutOfMemory", new[] { "Not enough memory for this picture.", "Недостаточно памяти для этого изображения.", "Nicht genug Speicher für dieses Bild.", "Za mało pamięci dla tego obrazu." } },
             { "s_SaveError", new[] { "Cannot save the picture:", "Не удалось сохранить изображение:", "Das Bild kann nicht gespeichert werden:", "Nie można zapisać obrazu:" } },
-<<<<<<< HEAD
             { "s_NoPictures", new[] { "No pictures to upload: select pictures in the browser or open one.", "Нет фото для загрузки: выберите фото в браузере или откройте одно.", "Keine Bilder zum Hochladen: wählen Sie Bilder im Browser aus oder öffnen Sie eines.", "Brak zdjęć do wysłania: zaznacz zdjęcia w przeglądarce lub otwórz jedno." } },
             { "s_FtpNoServer", new[] { "Choose a server in the list first.", "Сначала выберите сервер в списке.", "Wählen Sie zuerst einen Server in der Liste.", "Najpierw wybierz serwer z listy." } },
             { "s_FtpDelete", new[] { "Delete server", "Удаление сервера", "Server löschen", "Usuń serwer" } },
@@ -59,12 +58,10 @@ namespace WelneNia
             { "s_CRL", new[] { "Lens correction", "Коррекция искажений объектива", "Objektivkorrektur", "Korekcja obiektywu" } },
             { "s_R", new[] { "Resize", "Изменение размера", "Größe ändern", "Zmiana rozmiaru" } },
             { "s_P", new[] { "Frame", "Рамка", "Rahmen", "Ramka" } },
-=======
             { "s_Preset", new[] { "Preset", "Пресет", "Vorgabe", "Ustawienie" } },
             { "s_PresetAdd", new[] { "New preset", "Новый пресет", "Neue Vorgabe", "Nowe ustawienie" } },
             { "s_PresetAddMessage", new[] { "Name and color of the button on the top bar:", "Название и цвет кнопки на верхней панели:", "Name und Farbe der Schaltfläche in der oberen Leiste:", "Nazwa i kolor przycisku na górnym pasku:" } },
             { "s_PresetMasks", new[] { "Store the mask settings too", "Сохранить и настройки маски", "Auch die Maskeneinstellungen speichern", "Zapisz także ustawienia maski" } },
->>>>>>> presets
         };
 
         public static string LocalString(string key)
