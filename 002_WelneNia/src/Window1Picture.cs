@@ -287,6 +287,12 @@ namespace WelneNia
                 case 11: LABCBMultiCore(i1, i2); break;
                 case 12: BWLMultiCore(i1, i2); break;
                 case 31: ApplySharpnessMaskMultiCore(i1, i2); break;
+                case 50: LULightnessMultiCore(i1, i2); break;
+                case 51: BlurRowsMultiCore(i1, i2); break;
+                case 52: BlurColumnsMultiCore(i1, i2); break;
+                case 53: LUMultiCore(i1, i2); break;
+                case 54: HDRFMultiCore(i1, i2); break;
+                case 55: GBMultiCore(i1, i2); break;
             }
         }
 
