@@ -296,6 +296,12 @@ namespace WelneNia
                 case 43: RMultiCoreH(i1, i2); break;
                 case 44: RMultiCoreV(i1, i2); break;
                 case 45: PMultiCore(i1, i2); break;
+                case 50: LULightnessMultiCore(i1, i2); break;
+                case 51: BlurRowsMultiCore(i1, i2); break;
+                case 52: BlurColumnsMultiCore(i1, i2); break;
+                case 53: LUMultiCore(i1, i2); break;
+                case 54: HDRFMultiCore(i1, i2); break;
+                case 55: GBMultiCore(i1, i2); break;
             }
         }
 

@@ -56,6 +56,7 @@ namespace WelneNia
 
             ApplyLanguage(cfg.Language == "" ? "EN" : cfg.Language);
             InitColorBoxes();
+            InitLightTools();
             FtpLoadServers();
             LoadUserPresets();
             if ((cfg.LastFolder != "") && Directory.Exists(cfg.LastFolder)) OpenFolder(cfg.LastFolder);
