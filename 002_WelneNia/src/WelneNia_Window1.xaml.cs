@@ -173,8 +173,7 @@ namespace WelneNia
                 return;
             }
             // YUVResult starts at zero because the four shifted tile grids each add a quarter of
-            // their result into it. A channel whose threshold is zero is skipped, and its entries
-            // stay zero.
+            // their result into it. A channel whose threshold is zero is skipped and copied as it is.
             for (int i = 0; i < YUVResult.Length; i++) YUVResult[i] = 0;
             for (int i = 0; i < PicSize; i += 3)
             {
@@ -223,11 +222,12 @@ namespace WelneNia
                     {
                         FDispatcher.BeginInvoke(System.Windows.Threading.DispatcherPriority.Normal,
                             new myShowStatus(ShowStatus),
-                            LocalString("s_DWT") + PrintTimeSpan(DWT_Start, false), (int)(100 * VFilter.Progress / VFilter.ProgressMax), false);
+                            LocalString("s_DWT") + PrintTimeSpan(DWT_Start, false), (int)(100.0 * VFilter.Progress / Math.Max(VFilter.ProgressMax, 1)), false);
                         App.DoEvents();
                         Thread.Sleep(50);
                     }
                 }
+                else for (int i = j; i < PicSize; i += 3) YUVResult[i] = YUV[i];
             }
             // The working buffers are dropped before AllocateOutput, so the output does not have
             // to be allocated alongside them.

@@ -23,6 +23,9 @@ namespace WelneNia
             { "s_DWT", new[] { "Noise reduction (DWT)", "Шумоподавление (DWT)", "Rauschunterdrückung (DWT)", "Odszumianie (DWT)" } },
             { "s_M2P", new[] { "2-point color correction", "2-ух точечная цветовая коррекция", "2-Punkt-Farbkorrektur", "Dwupunktowa korekcja kolorów" } },
             { "s_Mask", new[] { "sharpness mask", "четкостная маска", "Schärfemaske", "maska ostrości" } },
+            { "s_NF", new[] { "Adaptive filter", "Адаптивный фильтр", "Adaptiver Filter", "Filtr adaptacyjny" } },
+            { "s_SH", new[] { "Sharpen", "Повышение четкости", "Schärfen", "Wyostrzanie" } },
+            { "s_USM", new[] { "Unsharp mask", "Нечеткая маска", "Unscharf maskieren", "Maska wyostrzająca" } },
             { "s_Download", new[] { "A new version is available. Download and install it?", "Доступна новая версия. Скачать и установить?", "Eine neue Version ist verfügbar. Herunterladen und installieren?", "Dostępna jest nowa wersja. Pobrać i zainstalować?" } },
             { "s_DownloadComplete", new[] { "The update is installed. Restart the program to use the new version.", "Обновление установлено. Перезапустите программу, чтобы работать в новой версии.", "Das Update ist installiert. Starten Sie das Programm neu, um die neue Version zu verwenden.", "Aktualizacja została zainstalowana. Uruchom program ponownie, aby korzystać z nowej wersji." } },
         };

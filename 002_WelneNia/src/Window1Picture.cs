@@ -284,6 +284,10 @@ namespace WelneNia
                 case 4: BFMultiCore(i1, i2); break;
                 case 9: M2PMultiCore(i1, i2); break;
                 case 10: ACMultiCore(i1, i2); break;
+                case 20: USMBlurMultiCore(i1, i2); break;
+                case 21: USMMultiCore(i1, i2); break;
+                case 22: SHMultiCore(i1, i2); break;
+                case 23: NFMultiCore(i1, i2); break;
                 case 31: ApplySharpnessMaskMultiCore(i1, i2); break;
             }
         }
