@@ -524,6 +524,7 @@ namespace WelneNia
                 proc();
                 FDispatcher.BeginInvoke(DispatcherPriority.Normal, new Action(() =>
                 {
+                    // The procedure's ShowResult sets FilterGroupShown only after a finished run.
                     if (FilterGroupShown == group)
                     {
                         MaskApply();
