@@ -289,6 +289,10 @@ namespace WelneNia
                 case 10: ACMultiCore(i1, i2); break;
                 case 11: LABCBMultiCore(i1, i2); break;
                 case 12: BWLMultiCore(i1, i2); break;
+                case 20: USMBlurMultiCore(i1, i2); break;
+                case 21: USMMultiCore(i1, i2); break;
+                case 22: SHMultiCore(i1, i2); break;
+                case 23: NFMultiCore(i1, i2); break;
                 case 31: ApplySharpnessMaskMultiCore(i1, i2); break;
                 case 40: CRMultiCore(i1, i2); break;
                 case 41: CRRotateMultiCore(i1, i2); break;
