@@ -235,6 +235,8 @@ namespace WelneNia
                     Dispatcher.BeginInvoke(new Action(() =>
                     {
                         pi.Preview = src ?? PicInfo.GetMissingPreview(pi.fi.FullName);
+                        // The tiny stars follow the preview's orientation: every property changed.
+                        pi.NotifyPropertyChanged("");
                     }));
                 }
             });

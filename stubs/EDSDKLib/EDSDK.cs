@@ -24,8 +24,9 @@ namespace EDSDKLib
         }
 
         /// <summary>
-        /// Walks the TIFF's IFD chain; the first IFD with a JPEGInterchangeFormat/Length pair
-        /// (0x0201/0x0202) or a strip (0x0111/0x0117) that starts with a JPEG marker gives the preview.
+        /// Walks the TIFF's IFD chain. The first JPEGInterchangeFormat/Length pair (0x0201/0x0202;
+        /// in a CR2 file IFD1's small preview) gives the JPEG, else the first strip
+        /// (0x0111/0x0117) that starts with a JPEG marker (IFD0's full-size preview).
         /// </summary>
         private static byte[] FindPreviewJpeg(string file)
         {
@@ -35,6 +36,7 @@ namespace EDSDKLib
                 if (head == null || head[0] != head[1] || (head[0] != 'I' && head[0] != 'M')) return null;
                 bool le = head[0] == 'I';
                 long ifd = U32(head, 4, le);
+                byte[] strip = null;
                 // A CR2 file has four IFDs; the limit stops a chain that loops.
                 for (int n = 0; ifd != 0 && n < 16; n++)
                 {
@@ -52,14 +54,25 @@ namespace EDSDKLib
                         if (tag == 0x0111) stripOffset = FirstValue(fs, entries, i * 12, le);
                         if (tag == 0x0117) stripLength = FirstValue(fs, entries, i * 12, le);
                     }
-                    byte[] data = null;
-                    if (jpegOffset > 0 && jpegLength > 0) data = Read(fs, jpegOffset, jpegLength);
-                    else if (stripOffset > 0 && stripLength > 0) data = Read(fs, stripOffset, stripLength);
-                    if (data != null && data.Length > 2 && data[0] == 0xFF && data[1] == 0xD8) return data;
+                    if (jpegOffset > 0 && jpegLength > 0)
+                    {
+                        byte[] jpeg = Read(fs, jpegOffset, jpegLength);
+                        if (IsJpeg(jpeg)) return jpeg;
+                    }
+                    if (strip == null && stripOffset > 0 && stripLength > 0)
+                    {
+                        byte[] data = Read(fs, stripOffset, stripLength);
+                        if (IsJpeg(data)) strip = data;
+                    }
                     ifd = U32(entries, count * 12, le);
                 }
+                return strip;
             }
-            return null;
+        }
+
+        private static bool IsJpeg(byte[] data)
+        {
+            return data != null && data.Length > 2 && data[0] == 0xFF && data[1] == 0xD8;
         }
 
         /// <summary>

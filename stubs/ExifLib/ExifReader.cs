@@ -5,6 +5,7 @@ using System;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Globalization;
+using System.IO;
 using System.Text;
 
 namespace ExifLib
@@ -31,16 +32,34 @@ namespace ExifLib
     /// </summary>
     public class ExifReader : IDisposable
     {
+        private Stream stream;
         private Image image;
 
         /// <summary>
-        /// Throws when the file is not a picture that System.Drawing can open. The pixels are
-        /// decoded only when asked for, which this class never does. (Mono's libgdiplus reads the
-        /// tags of a file, but not of a stream.)
+        /// Throws when the file is not a picture that System.Drawing can open.
         /// </summary>
         public ExifReader(string fileName)
         {
-            image = Image.FromFile(fileName);
+            // Read from a stream without validation, only the header and the tags are read;
+            // Image.FromFile would decode every pixel.
+            stream = File.OpenRead(fileName);
+            try
+            {
+                image = Image.FromStream(stream, false, false);
+            }
+            catch
+            {
+                stream.Dispose();
+                throw;
+            }
+            // Mono's libgdiplus reads the tags of a file but not of a stream.
+            if (image.PropertyIdList.Length == 0)
+            {
+                image.Dispose();
+                stream.Dispose();
+                stream = null;
+                image = Image.FromFile(fileName);
+            }
         }
 
         public int Width
@@ -120,6 +139,8 @@ namespace ExifLib
         {
             if (image != null) image.Dispose();
             image = null;
+            if (stream != null) stream.Dispose();
+            stream = null;
         }
     }
 }
