@@ -114,7 +114,6 @@ namespace WelneNia
         {
             TreeViewItem item = e.NewValue as TreeViewItem;
             if (item == null) return;
-            PrevTV = item;
             string path = item.Tag as string;
             if (!String.Equals(path, CurrentFolder, StringComparison.OrdinalIgnoreCase)) OpenFolder(path);
         }
@@ -127,7 +126,10 @@ namespace WelneNia
         {
             if (FolderTree.Items.Count == 0) FolderTreeFill();
             if (String.IsNullOrEmpty(path) || !Directory.Exists(path)) return;
-            CurrentFolder = new DirectoryInfo(path).FullName;
+            string full = new DirectoryInfo(path).FullName;
+            // The tree's paths end without a separator, except a drive's root.
+            if (full.Length > Path.GetPathRoot(full).Length) full = full.TrimEnd(Path.DirectorySeparatorChar);
+            CurrentFolder = full;
             cfg.LastFolder = CurrentFolder;
             cfg.Save();
             tbFolderInfo.Text = CurrentFolder;
