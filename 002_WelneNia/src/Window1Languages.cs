@@ -68,6 +68,12 @@ namespace WelneNia
             { "s_PresetAdd", new[] { "New preset", "Новый пресет", "Neue Vorgabe", "Nowe ustawienie" } },
             { "s_PresetAddMessage", new[] { "Name and color of the button on the top bar:", "Название и цвет кнопки на верхней панели:", "Name und Farbe der Schaltfläche in der oberen Leiste:", "Nazwa i kolor przycisku na górnym pasku:" } },
             { "s_PresetMasks", new[] { "Store the mask settings too", "Сохранить и настройки маски", "Auch die Maskeneinstellungen speichern", "Zapisz także ustawienia maski" } },
+            { "s_Batch", new[] { "Batch processing", "Пакетная обработка", "Stapelverarbeitung", "Przetwarzanie wsadowe" } },
+            { "s_BatchDone", new[] { "Done: {0} of {1} pictures saved as *_batch.jpg", "Готово: {0} из {1} фото сохранено как *_batch.jpg", "Fertig: {0} von {1} Bildern als *_batch.jpg gespeichert", "Gotowe: zapisano {0} z {1} zdjęć jako *_batch.jpg" } },
+            { "s_BatchNoSteps", new[] { "Add filters to the list first", "Сначала добавьте фильтры в список", "Fügen Sie zuerst Filter zur Liste hinzu", "Najpierw dodaj filtry do listy" } },
+            { "s_BatchNoPictures", new[] { "No pictures to process", "Нет изображений для обработки", "Keine Bilder zu bearbeiten", "Brak zdjęć do przetworzenia" } },
+            { "s_FlashFired", new[] { "Fired", "Сработала", "Ausgelöst", "Użyta" } },
+            { "s_FlashNotFired", new[] { "Did not fire", "Не сработала", "Nicht ausgelöst", "Nie użyta" } },
         };
 
         public static string LocalString(string key)
