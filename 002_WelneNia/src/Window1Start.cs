@@ -59,7 +59,7 @@ namespace WelneNia
             InitLightTools();
             FtpLoadServers();
             LoadUserPresets();
-            if ((cfg.LastFolder != "") && Directory.Exists(cfg.LastFolder)) OpenFolder(cfg.LastFolder);
+            OpenFolder(cfg.LastFolder);
             if (PicFileName != "") LoadPicture(PicFileName);
 
             FStartupTimer = new System.Threading.Timer(CheckComponents, null, 1000, Timeout.Infinite);
