@@ -80,12 +80,14 @@ namespace WelneNia
                         BatchRunStep(step);
                         AcceptOutput();
                     }
-                    SavePicture(Path.Combine(Path.GetDirectoryName(file), Path.GetFileNameWithoutExtension(file) + "_batch.jpg"), "JPEG");
-                    saved++;
+                    if (SavePicture(Path.Combine(Path.GetDirectoryName(file), Path.GetFileNameWithoutExtension(file) + "_batch.jpg"), "JPEG"))
+                        saved++;
                 }
                 catch (Exception ex)
                 {
                     // One picture that fails does not stop the others; the count at the end tells.
+                    // A filter that threw left its FilterAtWork set, which would stop every later step.
+                    FilterAtWork = false;
                     ShowStatus(pictures[k].fi.Name + ": " + ex.Message, 100 * k / pictures.Count, false);
                 }
             }

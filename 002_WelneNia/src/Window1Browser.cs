@@ -303,9 +303,7 @@ namespace WelneNia
 
         private void OpenPicture(PicInfo pi)
         {
-            if (!LoadPicture(pi.fi.FullName)) return;
-            ShowInputPic(this, new RoutedEventArgs());
-            ShowNeighbours();
+            if (LoadPicture(pi.fi.FullName)) ShowNeighbours();
         }
 
         /// <summary>

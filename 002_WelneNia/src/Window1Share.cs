@@ -57,6 +57,8 @@ namespace WelneNia
     {
         private const int FtpTimeout = 30000; // ms
         private const int FtpPort = 21;
+        // The slideshow generator writes 25 frames a second; its duration and fade are in frames.
+        private const int SlideshowFps = 25;
 
         private FtpServerList ftpServers = new FtpServerList();
         // The server that FtpDialogBorder edits; null while it adds a new one.
@@ -270,7 +272,8 @@ namespace WelneNia
 
         /// <summary>
         /// Runs the slideshow generator (OpenCVTest.exe beside the program) on the open folder
-        /// with the panel's codec, size, duration and fade, following the "NN%" lines it prints.
+        /// with the panel's codec, size, duration and fade (the sliders hold seconds), following
+        /// the "NN%" lines it prints.
         /// </summary>
         private void GenerateVideoSlideshowClick(object sender, RoutedEventArgs e)
         {
@@ -289,7 +292,7 @@ namespace WelneNia
                 Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "OpenCVTest.exe"),
                 QuoteArgument(CurrentFolder) + " " + QuoteArgument(output) + " " + tbVSlideshowCodec.Text + " " +
                 size[0].Trim() + " " + size[1].Trim() + " " +
-                (int)sVSlideshowDuration.Value + " " + (int)sVSlideshowFade.Value)
+                SlideshowFps * (int)sVSlideshowDuration.Value + " " + SlideshowFps * (int)sVSlideshowFade.Value)
             {
                 UseShellExecute = false,
                 RedirectStandardOutput = true,

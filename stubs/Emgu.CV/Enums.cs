@@ -6,18 +6,12 @@ namespace Emgu.CV.CvEnum
     /// <summary>Interpolation used by Image.Resize.</summary>
     public enum INTER
     {
-        CV_INTER_NN = 0,
-        CV_INTER_LINEAR = 1,
-        CV_INTER_CUBIC = 2,
-        CV_INTER_AREA = 3
+        CV_INTER_CUBIC = 2
     }
 
-    /// <summary>Flip axes for Image._Flip; VERTICAL turns the rows upside down.</summary>
-    [System.Flags]
+    /// <summary>Flip axis for Image._Flip; VERTICAL turns the rows upside down.</summary>
     public enum FLIP
     {
-        NONE = 0,
-        HORIZONTAL = 1,
         VERTICAL = 2
     }
 }

@@ -155,7 +155,7 @@ namespace FlickrNet
         }
 
         /// <summary>Makes a photoset whose first (primary) photo is primaryPhotoId.</summary>
-        public Photoset PhotosetsCreate(string title, string primaryPhotoId)
+        public void PhotosetsCreate(string title, string primaryPhotoId)
         {
             XDocument data = Load();
             CheckToken(data);
@@ -164,7 +164,6 @@ namespace FlickrNet
             data.Root.Add(new XElement("photoset", new XAttribute("id", id), new XAttribute("title", title),
                 new XElement("photo", new XAttribute("id", primaryPhotoId))));
             Save(data);
-            return new Photoset { PhotosetId = id, Title = title };
         }
 
         public void PhotosetsAddPhoto(string photosetId, string photoId)

@@ -17,14 +17,7 @@ namespace Google.GData.Photos
     public class AlbumEntry
     {
         public string Title { get; internal set; }
-        public bool IsPrivate { get; internal set; }
         internal string Folder;
-    }
-
-    public class PhotoEntry
-    {
-        public string Id { get; internal set; }
-        public MediaGroup Media { get; internal set; }
     }
 
     public class PicasaService
@@ -75,7 +68,6 @@ namespace Google.GData.Photos
                 albums.Add(new AlbumEntry
                 {
                     Title = (string)album.Attribute("title"),
-                    IsPrivate = (string)album.Attribute("access") == "private",
                     Folder = dir
                 });
             }
@@ -91,11 +83,11 @@ namespace Google.GData.Photos
             Directory.CreateDirectory(dir);
             new XDocument(new XElement("album", new XAttribute("title", title),
                 new XAttribute("access", isPrivate ? "private" : "public"))).Save(Path.Combine(dir, "album.xml"));
-            return new AlbumEntry { Title = title, IsPrivate = isPrivate, Folder = dir };
+            return new AlbumEntry { Title = title, Folder = dir };
         }
 
         /// <summary>Stores a copy of the file in the album with the title and description given.</summary>
-        public PhotoEntry InsertPhoto(AlbumEntry album, string fileName, MediaGroup media)
+        public void InsertPhoto(AlbumEntry album, string fileName, MediaGroup media)
         {
             CheckSignedIn();
             string albumFile = Path.Combine(album.Folder, "album.xml");
@@ -106,7 +98,6 @@ namespace Google.GData.Photos
             data.Root.Add(new XElement("photo", new XAttribute("id", id), new XAttribute("file", stored),
                 new XAttribute("title", media.Title ?? ""), new XAttribute("description", media.Description ?? "")));
             data.Save(albumFile);
-            return new PhotoEntry { Id = id.ToString(), Media = media };
         }
 
         private void CheckSignedIn()
