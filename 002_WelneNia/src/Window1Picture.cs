@@ -58,8 +58,11 @@ namespace WelneNia
         /// </summary>
         private bool LoadPicture(string fileName)
         {
+            // A running filter or preview reads Pix and puts its own picture back when done
+            if (FilterAtWork) return false;
             int w = 0, h = 0;
             ushort[] rgb = null;
+            string why = "";
             try
             {
                 string picType = PicInfo.GetPicType(fileName);
@@ -80,12 +83,12 @@ namespace WelneNia
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.Message);
+                why = "\n" + ex.Message;
                 rgb = null;
             }
             if (rgb == null)
             {
-                MessageBox.Show(LocalString("s_OpenError") + " " + fileName);
+                MessageBox.Show(LocalString("s_OpenError") + " " + fileName + why);
                 return false;
             }
             Pix = rgb;
@@ -315,7 +318,8 @@ namespace WelneNia
         /// </summary>
         private void PrepareFilterExecution()
         {
-            if (PrepareFilterExecutionInProgress) return;
+            // While a filter or a preview works, PixOutput is not a shown result
+            if (PrepareFilterExecutionInProgress || FilterAtWork) return;
             PrepareFilterExecutionInProgress = true;
             if (PixOutput != null && FilterGroupShown != FilterGroup.None && FilterGroupShown != FilterGroupCurrent)
                 AcceptOutput();
@@ -468,8 +472,11 @@ namespace WelneNia
             double oldZoom = ZoomFactor;
             if (ZoomFit || ZoomAuto)
             {
-                BitmapSource src = MainImage.Source as BitmapSource;
-                oldZoom = src == null || MainImage.ActualWidth == 0 ? 1 : MainImage.ActualWidth / src.PixelWidth;
+                Image shown = MainImage;
+                foreach (Image img in new Image[] { ViewImage, OutputImage, DebugImage })
+                    if (img.Visibility == Visibility.Visible) shown = img;
+                BitmapSource src = shown.Source as BitmapSource;
+                oldZoom = src == null || shown.ActualWidth == 0 ? 1 : shown.ActualWidth / src.PixelWidth;
             }
             ZoomFit = false;
             ZoomAuto = false;
@@ -537,14 +544,14 @@ namespace WelneNia
 
         private void imMainLeftMouseDown(object sender, MouseButtonEventArgs e)
         {
-            if (!CR_ToolsShown) return;
+            if (!CRToolsStillShown()) return;
             CRMouseDown(e, false);
             e.Handled = true;
         }
 
         private void imMainRightMouseDown(object sender, MouseButtonEventArgs e)
         {
-            if (!CR_ToolsShown) return;
+            if (!CRToolsStillShown()) return;
             CRMouseDown(e, true);
             e.Handled = true;
         }
@@ -552,12 +559,12 @@ namespace WelneNia
         private void imMainLeftMouseUp(object sender, MouseButtonEventArgs e)
         {
             imHandDragInProgress = false;
-            if (CR_ToolsShown) CRMouseUp(e);
+            if (CRToolsStillShown()) CRMouseUp(e);
         }
 
         private void imMainRightMouseUp(object sender, MouseButtonEventArgs e)
         {
-            if (CR_ToolsShown) CRMouseUp(e);
+            if (CRToolsStillShown()) CRMouseUp(e);
         }
 
         private void imMainMouseLeave(object sender, MouseEventArgs e)
@@ -568,7 +575,7 @@ namespace WelneNia
 
         private void imMainMouseMove(object sender, MouseEventArgs e)
         {
-            if (CR_ToolsShown) CRMouseMove(e);
+            if (CRToolsStillShown()) CRMouseMove(e);
             else imScrollDrag(sender, e);
             Color c;
             if (ColorUnderMouse(MainImage, Pix, PicWidth, PicHeight, e, out c))

@@ -134,27 +134,37 @@ namespace WelneNia
             Preview_FullOutput = PixOutput;
             Preview_FullOutputWidth = OutputWidth;
             Preview_FullOutputHeight = OutputHeight;
-            if ((Preview_PointFile != PicFileName_Current) || (PreviewX < 0) || (PreviewY < 0)
-                || (PreviewX >= PicWidth) || (PreviewY >= PicHeight))
+            // A shown result of another group is accepted before this group's filter runs
+            // (PrepareFilterExecution), so the preview starts from that result
+            ushort[] source = Pix;
+            int sw = PicWidth, sh = PicHeight;
+            if ((PixOutput != null) && (FilterGroupShown != FilterGroup.None) && (FilterGroupShown != g))
             {
-                PreviewX = PicWidth / 2;
-                PreviewY = PicHeight / 2;
+                source = PixOutput;
+                sw = OutputWidth;
+                sh = OutputHeight;
+            }
+            if ((Preview_PointFile != PicFileName_Current) || (PreviewX < 0) || (PreviewY < 0)
+                || (PreviewX >= sw) || (PreviewY >= sh))
+            {
+                PreviewX = sw / 2;
+                PreviewY = sh / 2;
                 Preview_PointFile = PicFileName_Current;
             }
             int w, h, x0 = 0, y0 = 0;
             if (IsGeometryGroup(g))
             {
-                Preview_Scale = Math.Max(1.0, (double)Math.Max(PicWidth, PicHeight) / PreviewSize);
-                w = Math.Max(1, (int)(PicWidth / Preview_Scale));
-                h = Math.Max(1, (int)(PicHeight / Preview_Scale));
+                Preview_Scale = Math.Max(1.0, (double)Math.Max(sw, sh) / PreviewSize);
+                w = Math.Max(1, (int)(sw / Preview_Scale));
+                h = Math.Max(1, (int)(sh / Preview_Scale));
             }
             else
             {
                 Preview_Scale = 1;
-                w = Math.Min(PreviewSize, PicWidth);
-                h = Math.Min(PreviewSize, PicHeight);
-                x0 = Math.Min(Math.Max(PreviewX - w / 2, 0), PicWidth - w);
-                y0 = Math.Min(Math.Max(PreviewY - h / 2, 0), PicHeight - h);
+                w = Math.Min(PreviewSize, sw);
+                h = Math.Min(PreviewSize, sh);
+                x0 = Math.Min(Math.Max(PreviewX - w / 2, 0), sw - w);
+                y0 = Math.Min(Math.Max(PreviewY - h / 2, 0), sh - h);
                 PreviewX = x0 + w / 2;
                 PreviewY = y0 + h / 2;
             }
@@ -163,11 +173,11 @@ namespace WelneNia
             {
                 for (int x = 0; x < w; x++)
                 {
-                    int src = 3 * ((y0 + (int)(y * Preview_Scale)) * PicWidth + x0 + (int)(x * Preview_Scale));
+                    int src = 3 * ((y0 + (int)(y * Preview_Scale)) * sw + x0 + (int)(x * Preview_Scale));
                     int dst = 3 * (y * w + x);
-                    cut[dst] = Pix[src];
-                    cut[dst + 1] = Pix[src + 1];
-                    cut[dst + 2] = Pix[src + 2];
+                    cut[dst] = source[src];
+                    cut[dst + 1] = source[src + 1];
+                    cut[dst + 2] = source[src + 2];
                 }
             }
             Pix = cut;

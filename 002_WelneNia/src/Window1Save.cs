@@ -144,27 +144,32 @@ namespace WelneNia
         }
 
         /// <summary>
-        /// A JPEG for the web: at the quality of SAPanelCompression, or, with a size cap set in
-        /// SAPanelFileSize, at the highest quality whose file stays under it.
+        /// A JPEG for the web at the quality of SAPanelCompression, or, when that file would be
+        /// larger than SAPanelFileSize in kilobytes, at the highest quality whose file stays under it.
         /// </summary>
         private void SaveToWebClick(object sender, RoutedEventArgs e)
+        {
+            SaveToWeb((int)sSACompression.Value, (long)sSAFileSize.Value * 1024);
+        }
+
+        // cap 0: no size cap
+        private void SaveToWeb(int maxQuality, long cap)
         {
             if (Pix == null) return;
             SaveFileDialog dlg = new SaveFileDialog();
             dlg.Filter = "JPEG|*.jpg";
             dlg.FileName = Path.GetFileNameWithoutExtension(PicFileName_Current) + "_web";
             if (dlg.ShowDialog(this) != true) return;
-            int quality = (int)sSACompression.Value;
-            long cap = (long)sSAFileSize.Value * 1024;
+            int quality = maxQuality;
             if (cap > 0)
             {
-                int low = 1, high = 100;
+                int low = 1, high = maxQuality;
                 quality = 1;
                 while (low <= high)
                 {
                     int q = (low + high) / 2;
                     SaveJpegQuality = q;
-                    if (!SavePicture(dlg.FileName, "JPEG")) return;
+                    if (!SavePicture(dlg.FileName, "JPEG")) { SaveJpegQuality = 95; return; }
                     if (new FileInfo(dlg.FileName).Length <= cap) { quality = q; low = q + 1; }
                     else high = q - 1;
                 }
@@ -174,17 +179,17 @@ namespace WelneNia
             SaveJpegQuality = 95;
         }
 
+        // The size slider has no "off" value (10 to 1000 KB), so the quality presets save without a cap
         private void SAQualityPreset(int quality)
         {
-            sSAFileSize.Value = 0;
             sSACompression.Value = quality;
-            SaveToWebClick(this, new RoutedEventArgs());
+            SaveToWeb(quality, 0);
         }
 
         private void SASizePreset(int kilobytes)
         {
             sSAFileSize.Value = kilobytes;
-            SaveToWebClick(this, new RoutedEventArgs());
+            SaveToWeb((int)sSACompression.Maximum, (long)kilobytes * 1024);
         }
 
         private void SA85Click(object sender, RoutedEventArgs e) { SAQualityPreset(85); }
