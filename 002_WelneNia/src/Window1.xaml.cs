@@ -1352,7 +1352,7 @@ namespace WelneNia
         /// 16 bits per channel, four channels per pixel in BGRA order, so one pixel takes 8 bytes;
         /// an index counts channels, not pixels.
         /// </summary>
-        private static ushort[] Pix; // 8 байтов на запись BGRA
+        private static ushort[] Pix; // 16 бит на канал, 3 канала (R, G, B) на пиксел, строка 3 * PicWidth
         /// <summary>
         /// Eight-bit copy with 4 bytes per pixel, used where the full 16-bit depth is not needed.
         /// </summary>
