@@ -48,10 +48,11 @@ namespace WelneNia
         // H shifts the hue, S scales the saturation, L shifts the lightness of each hue family
         // before the conversion; G is the weight of each hue family in the grey value, its K
         // the black level. Every set applies; the page only picks the set the sliders show.
-        private static double[] BWL_L = new double[7];
-        private static double[] BWL_S = new double[7];
-        private static double[] BWL_H = new double[7];
-        private static double[] BWL_G = new double[7];
+        // As the markup's sliders, the hue values are neutral at 100 and K at 0.
+        private static double[] BWL_L = { 100, 100, 100, 100, 100, 100, 0 };
+        private static double[] BWL_S = { 100, 100, 100, 100, 100, 100, 0 };
+        private static double[] BWL_H = { 100, 100, 100, 100, 100, 100, 0 };
+        private static double[] BWL_G = { 100, 100, 100, 100, 100, 100, 0 };
         private static bool BWL_FromLightness;
         private double[] BWL_Current = BWL_L;
 
@@ -100,8 +101,8 @@ namespace WelneNia
             }
             SolidColorBrush current = box.Background as SolidColorBrush;
             picker.Show(current != null ? current.Color : Colors.White, true);
-            if (ac) viColorPicker.Pop.Closed += (s, a) => ACGenPreview();
-            if (m2p) viColorPicker.Pop.Closed += (s, a) => M2PGenPreview();
+            // Through GenPreview, so that the preview opens beside this box.
+            if (ac || m2p) viColorPicker.Pop.Closed += (s, a) => GenPreview(box, null);
         }
 
         private void SetColorPickerStyles(viColorPicker picker)
@@ -294,10 +295,11 @@ namespace WelneNia
             {
                 FilterAtWork = true;
                 HidePreviewTooltip();
-                // M2PMainCall stops without a new output when the colours give no solution.
-                ushort[] previous = PixOutput;
+                // M2PMainCall stops before it sets TaskID when the colours give no solution.
+                // (AllocateOutput reuses an output of the same size, so the buffer cannot tell.)
+                TaskID = 0;
                 M2PMainCall(presetMatrix);
-                if ((PixOutput != null) && (PixOutput != previous))
+                if (TaskID != 0)
                 {
                     ShowResult(FOutputImage, PixOutput);
                     ShowOutputPic(this, new RoutedEventArgs());
@@ -447,9 +449,10 @@ namespace WelneNia
         private void BWL_SetDefaultClick(object sender, RoutedEventArgs e)
         {
             foreach (double[] page in new double[][] { BWL_L, BWL_S, BWL_H, BWL_G })
-                for (int j = 0; j < 7; j++) page[j] = 0;
+                for (int j = 0; j < 7; j++) page[j] = (j < 6) ? 100 : 0;
             BWL_SwitchinProgress = true;
-            foreach (Slider s in BWLSliders()) s.Value = 0;
+            Slider[] sliders = BWLSliders();
+            for (int j = 0; j < 7; j++) sliders[j].Value = (j < 6) ? 100 : 0;
             cbBWLLightness.IsChecked = false;
             BWL_SwitchinProgress = false;
             BWLGenPreview();
@@ -497,14 +500,17 @@ namespace WelneNia
             MaskApply();
         }
 
-        /// <summary> The value of a page at hue h, between the six hue centres R 0, Y 60, G 120, C 180, B 240, M 300 </summary>
+        /// <summary>
+        /// The value of a page at hue h, between the six hue centres R 0, Y 60, G 120, C 180, B 240,
+        /// M 300, less the neutral 100: 0 leaves that hue as it is.
+        /// </summary>
         private static double BWLHueValue(double[] page, double h)
         {
             h = h % 360;
             if (h < 0) h += 360;
             int sector = (int)(h / 60) % 6;
             double t = h / 60 - Math.Floor(h / 60);
-            return page[sector] * (1 - t) + page[(sector + 1) % 6] * t;
+            return page[sector] * (1 - t) + page[(sector + 1) % 6] * t - 100;
         }
 
         private static void BWLMultiCore(int i1, int i2)
@@ -517,9 +523,9 @@ namespace WelneNia
                 if (i % 3 == 0)
                 {
                     viColor.RGBtoHSL(Pix[i] / 65535.0, Pix[i + 1] / 65535.0, Pix[i + 2] / 65535.0, ref h, ref s, ref l);
-                    // Values are percent: H moves the hue by up to 60 degrees, S scales the
-                    // saturation, L moves the lightness by up to a half. The per-hue part of L
-                    // follows the saturation, since a grey has no hue; K acts on every pixel.
+                    // Values are percent: each 100 moves the hue by 60 degrees (H), the
+                    // saturation by its own value (S), the lightness by a half (L). The per-hue
+                    // part of L follows the saturation, since a grey has no hue; K acts on every pixel.
                     h += (BWLHueValue(BWL_H, h) + BWL_H[6]) * 0.6;
                     s *= 1 + (BWLHueValue(BWL_S, h) + BWL_S[6]) / 100;
                     if (s > 1) s = 1;
