@@ -498,6 +498,9 @@ namespace WelneNia
             PrepareFilterExecution();
             if ((Pix != null) && (!FilterAtWork))
             {
+                // Turns and flips add up: a shown turn is accepted before the next one, so that
+                // 90° twice gives 180° and a flip after a turn keeps the turn.
+                if (FilterGroupShown == FilterGroup.Rotate) AcceptOutput();
                 FilterAtWork = true;
                 HidePreviewTooltip();
                 if (CR_ToolsShown) CRHideTools();
