@@ -55,7 +55,7 @@ namespace WelneNia
         }
 
         /// <summary>
-        /// Reads the new size (pixels or percent, cbPMetrics) into PWidth, PHeight and R_Scale. A
+        /// Reads the new size (pixels or percent, cbPMetrics) into R_Scale and R_MaxWidth/Height. A
         /// missing side follows the other by the picture's proportions; with none typed, sRPercent
         /// gives the size.
         /// </summary>
@@ -69,20 +69,19 @@ namespace WelneNia
                 w = PicWidth * w / 100;
                 h = PicHeight * h / 100;
             }
-            PWidth = (int)Math.Round(w);
-            PHeight = (int)Math.Round(h);
-            double sx = (double)PWidth / PicWidth, sy = (double)PHeight / PicHeight;
-            if ((PWidth < 1) && (PHeight < 1)) { sx = sRPercent.Value / 100; sy = sx; }
-            else if (PWidth < 1) sx = sy;
-            else if (PHeight < 1) sy = sx;
+            int width = (int)Math.Round(w), height = (int)Math.Round(h);
+            double sx = (double)width / PicWidth, sy = (double)height / PicHeight;
+            if ((width < 1) && (height < 1)) { sx = sRPercent.Value / 100; sy = sx; }
+            else if (width < 1) sx = sy;
+            else if (height < 1) sy = sx;
             R_MaxWidth = int.MaxValue;
             R_MaxHeight = int.MaxValue;
             switch (R_Mode)
             {
                 case 1:
                     R_Scale = Math.Max(sx, sy);
-                    if (PWidth >= 1) R_MaxWidth = PWidth;
-                    if (PHeight >= 1) R_MaxHeight = PHeight;
+                    if (width >= 1) R_MaxWidth = width;
+                    if (height >= 1) R_MaxHeight = height;
                     break;
                 case 2:
                     R_Scale = Math.Min(1, Math.Min(sx, sy));
