@@ -48,20 +48,6 @@ namespace WelneNia
             }
         }
 
-        private void CRGenPreview()
-        {
-            if ((Pix != null) && (!FilterAtWork))
-            {
-                CRCheckFrame();
-                Preview_LastFilterName = LocalString("s_CR");
-                Preview_Cut(FilterGroup.Crop);
-                Preview_BeforeFilter();
-                // The preview's picture is the whole picture made Preview_Scale times smaller.
-                CRMainCall(CR_CenterX / Preview_Scale, CR_CenterY / Preview_Scale, CR_Width / Preview_Scale, CR_Height / Preview_Scale, CR_Angle);
-                Preview_AfterFilter();
-            }
-        }
-
         private void CRMainCall(double centerX, double centerY, double width, double height, double angle)
         {
             CRS_CenterX = centerX;

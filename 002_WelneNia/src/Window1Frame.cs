@@ -31,18 +31,6 @@ namespace WelneNia
             }
         }
 
-        private void PGenPreview()
-        {
-            if ((Pix != null) && (!FilterAtWork))
-            {
-                Preview_LastFilterName = LocalString("s_P");
-                Preview_Cut(FilterGroup.Frame);
-                Preview_BeforeFilter();
-                PMainCall();
-                Preview_AfterFilter();
-            }
-        }
-
         private void PMainCall()
         {
             PBorderWidth = (int)sPBorderWidth.Value;

@@ -88,9 +88,6 @@ namespace WelneNia
             for (DependencyObject d = sender as DependencyObject; d != null; d = Preview_Parent(d))
             {
                 if (d == CRLBorder) { CRLGenPreview(); return; }
-                if (d == CRBorder) { CRGenPreview(); return; }
-                if (d == RBorder) { RGenPreview(); return; }
-                if (d == PBorder) { PGenPreview(); return; }
                 if (d == BFBorder) { BFGenPreview(); return; }
                 if (d == ACBorder) { ACGenPreview(); return; }
                 if (d == M2PBorder) { M2PGenPreview(); return; }

@@ -34,20 +34,6 @@ namespace WelneNia
             }
         }
 
-        private void RGenPreview()
-        {
-            if ((Pix != null) && (!FilterAtWork))
-            {
-                // The scale comes from the whole picture; the cut-out is resampled by it.
-                RReadTarget();
-                Preview_LastFilterName = LocalString("s_R");
-                Preview_Cut(FilterGroup.Resize);
-                Preview_BeforeFilter();
-                RResample();
-                Preview_AfterFilter();
-            }
-        }
-
         private void RMainCall()
         {
             RReadTarget();
