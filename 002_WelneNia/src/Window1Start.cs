@@ -103,6 +103,8 @@ namespace WelneNia
             // the viewer's visible size so that the picture list scrolls by itself.
             svBrowser.Width = sv1to1Viewer.ViewportWidth;
             svBrowser.Height = sv1to1Viewer.ViewportHeight;
+            // Auto fit decides again whether the picture is larger than the viewer.
+            if (ZoomAuto && (Pix != null)) ApplyZoom();
         }
 
         private void WindowKeyDown(object sender, KeyEventArgs e)
