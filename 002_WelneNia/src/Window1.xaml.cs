@@ -1349,7 +1349,7 @@ namespace WelneNia
         private static int PicWidth; // ширина изображения
         private static int PicHeight; // высота изображения
         /// <summary>
-        /// 16 bits per channel, four channels per pixel in BGRA order, so one pixel takes 8 bytes;
+        /// 16 bits per channel, three channels per pixel in RGB order, rows of 3 * PicWidth;
         /// an index counts channels, not pixels.
         /// </summary>
         private static ushort[] Pix; // 16 бит на канал, 3 канала (R, G, B) на пиксел, строка 3 * PicWidth
