@@ -484,6 +484,7 @@ namespace WelneNia
             {
                 MetaCameraModel = model;
                 MetaDateTaken = dateTaken;
+                tbExifDate.Text = dateTaken;
                 ExifOrientation = orientation;
             }
         }

@@ -319,6 +319,8 @@ namespace WelneNia
             Point p = CRMousePoint(e);
             CR_oldX = p.X;
             CR_oldY = p.Y;
+            // The button may be released outside the picture, as when a corner goes to the edge.
+            MainImage.CaptureMouse();
             if (rotate)
             {
                 CR_RotatingInProgress = true;
@@ -381,6 +383,7 @@ namespace WelneNia
             CR_CenterMoving = false;
             CR_CreatingNewFrame = false;
             CR_RotatingInProgress = false;
+            MainImage.ReleaseMouseCapture();
         }
 
         /// <summary>
@@ -476,6 +479,8 @@ namespace WelneNia
         private void CR_RExifClick(object sender, RoutedEventArgs e)
         {
             CRRotate(ExifOrientation);
+            // The turn puts the picture upright.
+            if (FilterGroupShown == FilterGroup.Rotate) ExifOrientation = 1;
         }
 
         private void CRRotate(int orientation)

@@ -524,9 +524,11 @@ namespace WelneNia
                 proc();
                 FDispatcher.BeginInvoke(DispatcherPriority.Normal, new Action(() =>
                 {
-                    // The procedure's ShowResult sets FilterGroupShown only after a finished run.
-                    if (FilterGroupShown == group)
+                    // The procedure's ShowResult sets FilterGroupShown only after a finished run, with
+                    // the group of any panel clicked meanwhile: the result is the queue's own group.
+                    if (FilterGroupShown != FilterGroup.None)
                     {
+                        FilterGroupCurrent = group;
                         MaskApply();
                         ShowResult(FOutputImage, PixOutput);
                         ShowOutputPic(this, new RoutedEventArgs());

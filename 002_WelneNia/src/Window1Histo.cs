@@ -148,7 +148,6 @@ namespace WelneNia
 
             tbPicInfo.Text = PicWidth + " x " + PicHeight;
             tbExifInfo.Text = MetaCameraModel;
-            tbExifDate.Text = MetaDateTaken;
             tbFileSize.Text = "";
             if (File.Exists(PicFileName_Current))
             {

@@ -103,6 +103,7 @@ namespace WelneNia
             PicFileName_Current = fileName;
             ShowResult(ViewImage, Pix);
             ShowResult(FMainImage, Pix);
+            tbCenterMessage.Visibility = Visibility.Collapsed;
             ShowExif(fileName);
             HistoRefresh();
             ShowInputPic(this, new RoutedEventArgs());
@@ -440,24 +441,23 @@ namespace WelneNia
 
         /// <summary>
         /// Fit stretches the pictures into the viewer; otherwise they are shown at ZoomFactor
-        /// with scroll bars. Auto fits only pictures larger than the viewer.
+        /// with scroll bars. Auto fits only the pictures larger than the viewer, each by its own size.
         /// </summary>
         private void ApplyZoom()
         {
-            bool fit = ZoomFit;
-            if (ZoomAuto)
-                fit = PicWidth > sv1to1Viewer.ActualWidth || PicHeight > sv1to1Viewer.ActualHeight;
-            ScrollBarVisibility bars = fit || svBrowser.Visibility == Visibility.Visible ? ScrollBarVisibility.Disabled : ScrollBarVisibility.Auto;
+            ScrollBarVisibility bars = ZoomFit || ZoomAuto || svBrowser.Visibility == Visibility.Visible ? ScrollBarVisibility.Disabled : ScrollBarVisibility.Auto;
             sv1to1Viewer.HorizontalScrollBarVisibility = bars;
             sv1to1Viewer.VerticalScrollBarVisibility = bars;
             foreach (Image img in new Image[] { ViewImage, MainImage, OutputImage, DebugImage })
             {
-                BitmapSource src = img.Source as BitmapSource;
+                // A bitmap (at 96 dpi) and the crop drawing both give their size in Width/Height.
+                ImageSource src = img.Source;
+                bool fit = ZoomAuto ? src != null && (src.Width > sv1to1Viewer.ActualWidth || src.Height > sv1to1Viewer.ActualHeight) : ZoomFit;
                 img.Stretch = fit ? Stretch.Uniform : Stretch.Fill;
-                img.Width = fit || src == null ? double.NaN : src.PixelWidth * ZoomFactor;
-                img.Height = fit || src == null ? double.NaN : src.PixelHeight * ZoomFactor;
+                img.Width = fit || src == null ? double.NaN : src.Width * ZoomFactor;
+                img.Height = fit || src == null ? double.NaN : src.Height * ZoomFactor;
             }
-            Ftb1to1.FontWeight = !fit && !ZoomAuto ? FontWeights.Bold : FontWeights.Normal;
+            Ftb1to1.FontWeight = !ZoomFit && !ZoomAuto ? FontWeights.Bold : FontWeights.Normal;
             FtbFit.FontWeight = ZoomFit && !ZoomAuto ? FontWeights.Bold : FontWeights.Normal;
             FtbAutoFit.FontWeight = ZoomAuto ? FontWeights.Bold : FontWeights.Normal;
         }
@@ -475,8 +475,8 @@ namespace WelneNia
                 Image shown = MainImage;
                 foreach (Image img in new Image[] { ViewImage, OutputImage, DebugImage })
                     if (img.Visibility == Visibility.Visible) shown = img;
-                BitmapSource src = shown.Source as BitmapSource;
-                oldZoom = src == null || shown.ActualWidth == 0 ? 1 : shown.ActualWidth / src.PixelWidth;
+                ImageSource src = shown.Source;
+                oldZoom = src == null || shown.ActualWidth == 0 ? 1 : shown.ActualWidth / src.Width;
             }
             ZoomFit = false;
             ZoomAuto = false;

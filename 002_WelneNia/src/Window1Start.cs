@@ -101,8 +101,8 @@ namespace WelneNia
         {
             // The browser lies inside the 1:1 viewer, which gives it unlimited room; it is kept at
             // the viewer's visible size so that the picture list scrolls by itself.
-            svBrowser.Width = sv1to1Viewer.ViewportWidth;
-            svBrowser.Height = sv1to1Viewer.ViewportHeight;
+            svBrowser.Width = sv1to1Viewer.ActualWidth;
+            svBrowser.Height = sv1to1Viewer.ActualHeight;
             // Auto fit decides again whether the picture is larger than the viewer.
             if (ZoomAuto && (Pix != null)) ApplyZoom();
         }
