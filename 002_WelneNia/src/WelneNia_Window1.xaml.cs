@@ -98,6 +98,8 @@ namespace WelneNia
 
         private void M2PWrongInput()
         {
+            // A preview (Preview_FullPix holds the picture meanwhile) just shows no result.
+            if (Preview_FullPix != null) return;
             MessageBox.Show("Wrong colors selected as input.");
         }
 

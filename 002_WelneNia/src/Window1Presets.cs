@@ -60,7 +60,7 @@ namespace WelneNia
                     presetGroups = new PresetGroup[]
                     {
                         new PresetGroup("BF", BFClick, new[] { spPresetsBF }, BFBorder),
-                        new PresetGroup("CR", CRLensClick, new[] { spPresetsCR }, CRLBorder, CRBorder),
+                        new PresetGroup("CR", CRLensClick, new[] { spPresetsCR }, CRLBorder),
                         new PresetGroup("M2P", M2PClick, new[] { spPresetsM2P }, M2PBorder),
                         new PresetGroup("USM", USMClick, new[] { spPresetsUSM, spPresetsBatch }, USMBorder),
                         new PresetGroup("LU", LUClick, new[] { spPresetsLU }, LUBorder),
@@ -160,6 +160,17 @@ namespace WelneNia
             else if (c is Border) (c as Border).Background = new SolidColorBrush((Color)ColorConverter.ConvertFromString(value));
         }
 
+        // Tone curves as text: pages split by ';', points by ' '.
+        private static string PresetCurves(double[][] curves)
+        {
+            return string.Join(";", curves.Select(c => string.Join(" ", c.Select(v => v.ToString("R", CultureInfo.InvariantCulture)))));
+        }
+
+        private static double[][] PresetCurves(string text)
+        {
+            return text.Split(';').Select(c => c.Split(' ').Select(v => double.Parse(v, CultureInfo.InvariantCulture)).ToArray()).ToArray();
+        }
+
         private void PresetAddBF(object sender, RoutedEventArgs e) { PresetAdd("BF"); }
         private void PresetAddCR(object sender, RoutedEventArgs e) { PresetAdd("CR"); }
         private void PresetAddM2P(object sender, RoutedEventArgs e) { PresetAdd("M2P"); }
@@ -208,6 +219,12 @@ namespace WelneNia
                 foreach (Border panel in PresetGroups[group].Panels)
                     foreach (FrameworkElement control in PresetControls(panel))
                         p.Values.Add(new UserPreset.Setting { Name = control.Name, Value = PresetValue(control) });
+                // The light panel's tone curves are drawn, not held by a control.
+                if (group == "LU")
+                {
+                    p.Values.Add(new UserPreset.Setting { Name = "LU_CurveX", Value = PresetCurves(LU_CurveX) });
+                    p.Values.Add(new UserPreset.Setting { Name = "LU_CurveY", Value = PresetCurves(LU_CurveY) });
+                }
                 p.HasMask = cbYesNoCheckBox1.IsChecked == true;
                 if (p.HasMask)
                 {
@@ -231,16 +248,24 @@ namespace WelneNia
         }
 
         /// <summary>
-        /// Sets the panel's controls (and the masks, when the preset keeps them) from the user
-        /// preset with this Id and applies its group's filter. A batch step may name a preset
-        /// that was removed since; then nothing happens.
+        /// Sets the panel's controls (the light panel's tone curves too, and the masks when the
+        /// preset keeps them) from the user preset with this Id and applies its group's filter.
+        /// A batch step may name a preset that was removed since; then nothing happens.
         /// </summary>
         private void ApplyUserPreset(int id)
         {
             UserPreset p = UserPresets.Presets.Find(x => x.Id == id);
             if (p == null) return;
-            foreach (UserPreset.Setting v in p.Values)
+            // The text boxes go last: a slider set after them (sRPercent) would rewrite them.
+            foreach (UserPreset.Setting v in p.Values.OrderBy(s => FindName(s.Name) is TextBox))
                 SetPresetValue(FindName(v.Name), v.Value);
+            UserPreset.Setting curveX = p.Values.Find(s => s.Name == "LU_CurveX"), curveY = p.Values.Find(s => s.Name == "LU_CurveY");
+            if ((curveX != null) && (curveY != null))
+            {
+                LU_CurveX = PresetCurves(curveX.Value);
+                LU_CurveY = PresetCurves(curveY.Value);
+                LU_DrawCurve();
+            }
             if (p.HasMask)
             {
                 cbMaskHue.IsChecked = p.HueMaskEnabled;
