@@ -1,4 +1,5 @@
 using System.Windows;
+using System.Windows.Controls;
 
 namespace WelneNia
 {
@@ -480,6 +481,12 @@ namespace WelneNia
             AddToolTip(bHDRFSetDefault, "", "Werte zurücksetzen");
 
             AddToolTip(tbToolExec, "Ausführung", "Aufgabenwarteschlange und Meldungen");
+            // Captions without a name of their own: a name would shift the ids of Window1.Designer.cs.
+            AddToolTip((TextBlock)spPresetsAC.Children[4], "Autofarbe >", "Verlaufstonung");
+            AddToolTip((TextBlock)((StackPanel)ExecBorder.Child).Children[0], "Test", "Die Farbeinstellungen im Hintergrund anwenden");
+            AddToolTip((TextBlock)((StackPanel)ExecBorder.Child).Children[1], "Entrauschen", "Den adaptiven Filter im Hintergrund anwenden");
+            ((ComboBoxItem)cbPMetrics.Items[0]).Content = "Pixel";
+            ((ComboBoxItem)cbPMetrics.Items[1]).Content = "Prozent";
             AddToolTip(tbToolVSlideshow, "Video-Diashow", "Ein Video aus den Bildern des geöffneten Ordners erstellen");
             AddToolTip(tbVSlideshowDecor, "Ein Video aus allen Bildern des Ordners mit weichen Übergängen", "Ein Video aus den Bildern des geöffneten Ordners erstellen");
             AddToolTip(VSlideshowPanelResolution, "Auflösung", "Größe des Videobildes");

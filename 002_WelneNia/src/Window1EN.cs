@@ -1,4 +1,5 @@
 using System.Windows;
+using System.Windows.Controls;
 
 namespace WelneNia
 {
@@ -480,6 +481,12 @@ namespace WelneNia
             AddToolTip(bHDRFSetDefault, "", "Reset the values");
 
             AddToolTip(tbToolExec, "Execution", "Task queue and messages");
+            // Captions without a name of their own: a name would shift the ids of Window1.Designer.cs.
+            AddToolTip((TextBlock)spPresetsAC.Children[4], "Auto color >", "Gradient toning");
+            AddToolTip((TextBlock)((StackPanel)ExecBorder.Child).Children[0], "Test", "Apply the color settings in the background");
+            AddToolTip((TextBlock)((StackPanel)ExecBorder.Child).Children[1], "Denoise", "Apply the adaptive filter in the background");
+            ((ComboBoxItem)cbPMetrics.Items[0]).Content = "pixels";
+            ((ComboBoxItem)cbPMetrics.Items[1]).Content = "percent";
             AddToolTip(tbToolVSlideshow, "Video slideshow", "Make a video from the pictures of the open folder");
             AddToolTip(tbVSlideshowDecor, "A video of all pictures of the folder with smooth transitions", "Make a video from the pictures of the open folder");
             AddToolTip(VSlideshowPanelResolution, "Resolution", "Size of the video frame");

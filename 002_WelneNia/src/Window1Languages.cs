@@ -106,6 +106,10 @@ namespace WelneNia
                 case "PL": InitToolTipsPL(); break;
                 default: InitToolTipsEN(); break;
             }
+            // A closed combo box shows the text that its item had when it was chosen.
+            int metrics = cbPMetrics.SelectedIndex;
+            cbPMetrics.SelectedIndex = -1;
+            cbPMetrics.SelectedIndex = metrics;
             cfg.Language = lang;
         }
 

@@ -1,4 +1,5 @@
 using System.Windows;
+using System.Windows.Controls;
 
 namespace WelneNia
 {
@@ -480,6 +481,12 @@ namespace WelneNia
             AddToolTip(bHDRFSetDefault, "", "Przywróć wartości domyślne");
 
             AddToolTip(tbToolExec, "Wykonanie", "Kolejka zadań i komunikaty");
+            // Captions without a name of their own: a name would shift the ids of Window1.Designer.cs.
+            AddToolTip((TextBlock)spPresetsAC.Children[4], "Autokolor >", "Tonowanie gradientem");
+            AddToolTip((TextBlock)((StackPanel)ExecBorder.Child).Children[0], "Test", "Zastosuj ustawienia kolorów w tle");
+            AddToolTip((TextBlock)((StackPanel)ExecBorder.Child).Children[1], "Odszumianie", "Zastosuj filtr adaptacyjny w tle");
+            ((ComboBoxItem)cbPMetrics.Items[0]).Content = "piksele";
+            ((ComboBoxItem)cbPMetrics.Items[1]).Content = "procent";
             AddToolTip(tbToolVSlideshow, "Pokaz slajdów wideo", "Utwórz film ze zdjęć otwartego folderu");
             AddToolTip(tbVSlideshowDecor, "Film ze wszystkich zdjęć folderu z płynnymi przejściami", "Utwórz film ze zdjęć otwartego folderu");
             AddToolTip(VSlideshowPanelResolution, "Rozdzielczość", "Rozmiar klatki wideo");

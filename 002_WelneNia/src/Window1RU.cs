@@ -1,4 +1,5 @@
 using System.Windows;
+using System.Windows.Controls;
 
 namespace WelneNia
 {
@@ -53,6 +54,12 @@ namespace WelneNia
             AddToolTip(bHDRFSetDefault, "", "Сбросить значения");
 
             AddToolTip(tbToolExec, "Исполнение", "Очередь заданий и информационные сообщения");
+            // Captions without a name of their own: a name would shift the ids of Window1.Designer.cs.
+            AddToolTip((TextBlock)spPresetsAC.Children[4], "Автоцвет >", "Градиентная тонировка");
+            AddToolTip((TextBlock)((StackPanel)ExecBorder.Child).Children[0], "Тест", "Применить цветовые настройки в фоне");
+            AddToolTip((TextBlock)((StackPanel)ExecBorder.Child).Children[1], "Шумоподавление", "Применить адаптивный фильтр в фоне");
+            ((ComboBoxItem)cbPMetrics.Items[0]).Content = "пиксели";
+            ((ComboBoxItem)cbPMetrics.Items[1]).Content = "проценты";
             AddToolTip(tbToolVSlideshow, "Видео слайдшоу", "Создать видеоролик из изображений открытой папки");
             AddToolTip(tbVSlideshowDecor, "Видеоролик из всех изображений папки с плавными переходами", "Создать видеоролик из изображений открытой папки");
             AddToolTip(VSlideshowPanelResolution, "Разрешение", "Размер кадра видео");

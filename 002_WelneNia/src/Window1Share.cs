@@ -277,7 +277,8 @@ namespace WelneNia
         /// </summary>
         private void GenerateVideoSlideshowClick(object sender, RoutedEventArgs e)
         {
-            if (CurrentFolder == "")
+            // The generator takes the folder's *.jpg files.
+            if ((CurrentFolder == "") || (Directory.GetFiles(CurrentFolder, "*.jpg").Length == 0))
             {
                 MessageBox.Show(LocalString("s_VSlideshowNoFolder"));
                 return;

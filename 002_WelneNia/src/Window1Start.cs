@@ -58,6 +58,7 @@ namespace WelneNia
             InitColorBoxes();
             InitLightTools();
             FtpLoadServers();
+            tbFlickrAlbumValue.Text = webFlickr.Conf.LastAlbumName;
             LoadUserPresets();
             OpenFolder(cfg.LastFolder);
             if (PicFileName != "") LoadPicture(PicFileName);
