@@ -104,6 +104,24 @@ namespace Tests
             Directory.Delete(dir, true);
         }
 
+        // The generator turns MPEG-2 frames over for the writer, which stores them bottom-up;
+        // a five-character "mpeg2" is no codec and gets uncompressed frames, not turned over.
+        [Theory]
+        [InlineData("mpg2")]
+        [InlineData("mpeg2")]
+        public void GeneratorKeepsPicturesUpright(string codec)
+        {
+            Color red = Color.FromArgb(200, 40, 40), blue = Color.FromArgb(40, 40, 200);
+            string dir = TempDir(), video = Path.Combine(dir, "out.avi");
+            Jpeg(Path.Combine(dir, "1.jpg"), 64, 48, red, blue);
+            Generator(dir, video, codec, "64", "48", "2", "1");
+            string ignored;
+            byte[] frames = Run("ffmpeg", "-v error -i \"" + video + "\" -f rawvideo -pix_fmt bgr24 -", out ignored);
+            AssertPixel(frames, 0, 32, 8, red);
+            AssertPixel(frames, 0, 32, 40, blue);
+            Directory.Delete(dir, true);
+        }
+
         [Theory]
         [InlineData("few", "Invalid arguments")]
         [InlineData("size", "Error while parsing arguments")]

@@ -81,7 +81,11 @@ namespace OpenCVTest
                              Image<Bgr, byte> second = new Image<Bgr, byte>(width, height);
                              // The last picture has no successor, so it fades into the blank
                              // frame-sized image.
-                             if (i + 1 != count) second = new Image<Bgr, byte>(files[i + 1].FullName);
+                             if (i + 1 != count)
+                             {
+                                 second.Dispose();
+                                 second = new Image<Bgr, byte>(files[i + 1].FullName);
+                             }
                              bool whnc = first.Width > width || first.Height > height;
                              bool whnc2 = second.Width > width || second.Height > height;
                              // Only pictures larger than the frame are resized, with the aspect
@@ -94,7 +98,7 @@ namespace OpenCVTest
                              CopyInto(firstN, first3);
                              CopyInto(secondN, second3); 
 
-                             if (codec == "mpeg2")
+                             if (codec == "mpg2")
                              {
                                  first3._Flip(Emgu.CV.CvEnum.FLIP.VERTICAL);
                                  second3._Flip(Emgu.CV.CvEnum.FLIP.VERTICAL);
@@ -115,7 +119,13 @@ namespace OpenCVTest
                                  else result = first3;
                                  Console.Write("*");
                                  slideShow.WriteFrame<Bgr, byte>(result);
+                                 if (result != first3) result.Dispose();
                              }
+                             if (firstN != first) firstN.Dispose();
+                             if (secondN != second) secondN.Dispose();
+                             second.Dispose();
+                             first3.Dispose();
+                             second3.Dispose();
                          }
                          // Progress after each picture, for example 1 of 4 gives 25.
                          int percent = (int)(100.0 * (i + 1) / count);                         
