@@ -147,6 +147,14 @@ namespace Tests
             Assert.Equal("IMG_1.jpg", back.FileName);
         }
 
+        [Fact]
+        public void CanonVersionInfoIsTheFortyBytesThatItsSizeSays()
+        {
+            // Opening a CR2 starts RCSDK with this struct and Size = 40.
+            Type info = typeof(viColor).Assembly.GetType("WelneNia.canonRaw+cdVersionInfo");
+            Assert.Equal(40, System.Runtime.InteropServices.Marshal.SizeOf(info));
+        }
+
         private class Near : IEqualityComparer<double>
         {
             private readonly double tolerance;

@@ -36,14 +36,13 @@ namespace WelneNia {
             return null;
         }
         /// <summary>
-        /// All arguments are joined with no separator, so a path split at spaces loses those
-        /// spaces.
+        /// All arguments are joined with spaces, so a path split at its spaces is whole again.
         /// </summary>
         private void AppStartup(object sender, StartupEventArgs e)
         {
             for (int i = 0; i != e.Args.Length; ++i)
             {
-                Window1.PicFileName += e.Args[i];
+                Window1.PicFileName += (i == 0 ? "" : " ") + e.Args[i];
             }
         }
     }

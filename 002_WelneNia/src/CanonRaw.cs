@@ -8,7 +8,7 @@ namespace WelneNia
     internal class canonRaw
     {
 
-        [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode)]
+        [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Ansi)]
         public struct cdVersionInfo
         {
             public UInt16 Size;
@@ -285,7 +285,11 @@ namespace WelneNia
 
 	        if ( nSdkStatus != 0 )	return;
 
-
+	        uint hImageItem = 0;	// image item handle
+            bool imageOpened = false;
+            IntPtr pData2 = IntPtr.Zero;
+            try
+            {
 
 	        /////////////////////////////
 	        // Make image Item object
@@ -296,7 +300,6 @@ namespace WelneNia
 	        StgMedium.Type = cdMEMTYPE_FILE;
 	        StgMedium.u = new cdStgMediumUnion();
 	        StgMedium.u.lpszFileName = "D:\\Photos\\Raws\\2007.12 CC Winter test\\_MG_1548.CR2";
-	        uint hImageItem = 0;	// image item handle
 
 
 	        nSdkStatus = RCMakeImageItem(StgMedium, cdFORMAT_RAW_CR2, ref hImageItem);
@@ -307,6 +310,7 @@ namespace WelneNia
 	        //////////////////////////
 	        nSdkStatus = RCOpenImage(hImageItem);
 	        if ( nSdkStatus != 0 )	return;
+            imageOpened = true;
 
 	        uint hImageData = 0;			// handle to image data
 
@@ -358,29 +362,36 @@ namespace WelneNia
             Dest.u.lpszFileName = "D:\\full.tif";		// You can adjust file extension.
 
             UInt32 myData2= 0;
-            IntPtr pData2 = System.Runtime.InteropServices.Marshal.AllocHGlobal(System.Runtime.InteropServices.Marshal.SizeOf(myData2));
+            pData2 = System.Runtime.InteropServices.Marshal.AllocHGlobal(System.Runtime.InteropServices.Marshal.SizeOf(myData2));
             pBufSize = (UInt32)System.Runtime.InteropServices.Marshal.SizeOf(myData2);
 
 
 
             nSdkStatus = RCGetBaseImageDataProperty(hPicture, cdBASE_IMG_PROP_COMPONENT_BIT_DEPTH, ref pBufSize, pData2);
+	        if ( nSdkStatus != 0 )	return;
             myData2 = (UInt32)System.Runtime.InteropServices.Marshal.ReadInt32(pData2);
 
 
 
             nSdkStatus = RCGetBaseImageDataProperty(hPicture, cdIMG_PROP_PICT_WIDHT, ref pBufSize, pData2);
+	        if ( nSdkStatus != 0 )	return;
             UInt16 w = (UInt16)System.Runtime.InteropServices.Marshal.ReadInt32(pData2);
 
 
             nSdkStatus = RCGetBaseImageDataProperty(hPicture, cdBASE_IMG_PROP_HEIGHT, ref pBufSize, pData2);
+	        if ( nSdkStatus != 0 )	return;
             UInt16 h = (UInt16)System.Runtime.InteropServices.Marshal.ReadInt32(pData2);
 
 
             System.Windows.MessageBox.Show(w.ToString() + " " + h.ToString());  
 
-	        if ( nSdkStatus != 0 )	return;
-
-            RCFinishSDK();
+            }
+            finally
+            {
+                if (pData2 != IntPtr.Zero) System.Runtime.InteropServices.Marshal.FreeHGlobal(pData2);
+                if (imageOpened) RCCloseImage(hImageItem);
+                RCFinishSDK();
+            }
         }
 
 

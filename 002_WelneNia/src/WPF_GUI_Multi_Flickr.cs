@@ -106,8 +106,9 @@ namespace WelneNia
 
                 try
                 {
-                    if (Conf.Token == "")
-                        CompleteAuth();
+                    // A failed token exchange goes to the catch below, which restarts sign-in.
+                    if (Conf.Token == "" && !CompleteAuth())
+                        throw new InvalidOperationException("Flickr sign-in is not complete");
 
                     flickr = new Flickr(ApiKey, SharedSecret, Conf.Token);
                 }
@@ -174,8 +175,9 @@ namespace WelneNia
             foreach (PicInfo pi in uploadFileList)
             {
                 eUploadComplete = false;
-                // Progress is tracked per file, so the total is reset to this file's size.
-                UploadTotalFileSize = pi.fi.Length;
+                // Progress is tracked per file, so the total is reset to this file's size. A file
+                // gone from disk fails in UploadFile, which ends the run.
+                UploadTotalFileSize = pi.fi.Exists ? pi.fi.Length : 0;
                 bResult = UploadFile(pi);
                 if (!bResult) break;
                 UploadCurrentFileNumber++;

@@ -1871,7 +1871,7 @@ namespace WelneNia {
             case 235:
             
             #line 743154 "..\..\..\..\TestAppWPF\Window1.xaml"
-            ((System.Windows.Controls.StackPanel)(target)).MouseLeftButtonUp += new System.Windows.Input.MouseButtonEventHandler(this.ExpandPrevNextClick);
+            ((System.Windows.Controls.StackPanel)(target)).MouseLeftButtonUp += new System.Windows.Input.MouseButtonEventHandler(this.ExpandFolderClick);
 
             
             #line default
@@ -2398,7 +2398,7 @@ namespace WelneNia {
             case 337:
             
             #line 869196 "..\..\..\..\TestAppWPF\Window1.xaml"
-            ((System.Windows.Controls.StackPanel)(target)).MouseLeftButtonUp += new System.Windows.Input.MouseButtonEventHandler(this.ExpandExecClick);
+            ((System.Windows.Controls.StackPanel)(target)).MouseLeftButtonUp += new System.Windows.Input.MouseButtonEventHandler(this.ExpandExifClick);
 
             
             #line default

@@ -91,13 +91,8 @@ namespace WelneNia
             bool m2p = (box == bM2PColor1Before) || (box == bM2PColor1After) || (box == bM2PColor2Before) || (box == bM2PColor2After);
             if (ac)
             {
-                // The picker raises Change before it sets the box, so the box is set here first.
-                picker.Change += (s, a) =>
-                {
-                    box.Background = new SolidColorBrush(Color.FromRgb((byte)Math.Round(picker.r * 255),
-                        (byte)Math.Round(picker.g * 255), (byte)Math.Round(picker.b * 255)));
-                    ACRefreshGradient();
-                };
+                // The picker sets the box before it raises Change.
+                picker.Change += (s, a) => ACRefreshGradient();
             }
             SolidColorBrush current = box.Background as SolidColorBrush;
             picker.Show(current != null ? current.Color : Colors.White, true);

@@ -197,7 +197,7 @@ namespace WelneNia
                 cacheFolderName + @"\"
                 + fi.FullName.Replace(@"\", "").Replace(".", "").Replace(":", "")
                 + @"."
-                + fi.CreationTime.ToString("yyyy-MM-dd-hh-mm-ss")
+                + fi.CreationTime.ToString("yyyy-MM-dd-HH-mm-ss")
                 + @"."
                 + fi.Length;
             string fileBase = fileBaseHash + @".png";

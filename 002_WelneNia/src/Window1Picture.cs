@@ -160,9 +160,10 @@ namespace WelneNia
                 {
                     uint bufSize = 4;
                     IntPtr buf = System.Runtime.InteropServices.Marshal.AllocHGlobal(4);
-                    canonRaw.RCGetBaseImageDataProperty(hPicture, canonRaw.cdIMG_PROP_PICT_WIDHT, ref bufSize, buf);
+                    // A size that the SDK can't tell leaves the buffer unwritten: nothing is developed.
+                    ok = canonRaw.RCGetBaseImageDataProperty(hPicture, canonRaw.cdIMG_PROP_PICT_WIDHT, ref bufSize, buf) == 0;
                     uint width = (uint)System.Runtime.InteropServices.Marshal.ReadInt32(buf);
-                    canonRaw.RCGetBaseImageDataProperty(hPicture, canonRaw.cdBASE_IMG_PROP_HEIGHT, ref bufSize, buf);
+                    ok = canonRaw.RCGetBaseImageDataProperty(hPicture, canonRaw.cdBASE_IMG_PROP_HEIGHT, ref bufSize, buf) == 0 && ok;
                     uint height = (uint)System.Runtime.InteropServices.Marshal.ReadInt32(buf);
                     System.Runtime.InteropServices.Marshal.FreeHGlobal(buf);
                     canonRaw.cdDevT_Dimension dimension = new canonRaw.cdDevT_Dimension();
@@ -174,7 +175,7 @@ namespace WelneNia
                     canonRaw.cdStgMedium destination = new canonRaw.cdStgMedium();
                     destination.Type = canonRaw.cdMEMTYPE_FILE;
                     destination.u.lpszFileName = tiffName;
-                    ok = canonRaw.RCDevelopImageData(hPicture, 0, canonRaw.cdTGT_FORMAT_TIFF_16, ref dimension, ref destination,
+                    ok = ok && canonRaw.RCDevelopImageData(hPicture, 0, canonRaw.cdTGT_FORMAT_TIFF_16, ref dimension, ref destination,
                         IntPtr.Zero, 0, 0) == 0;
                 }
                 canonRaw.RCCloseImage(hImageItem);

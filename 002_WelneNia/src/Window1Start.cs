@@ -21,7 +21,7 @@ namespace WelneNia
         /// <summary> Picture named on the command line (App.AppStartup fills it). </summary>
         public static string PicFileName = "";
 
-        private const string UpdateServer = "http://updates.example/Latest2/";
+        private const string UpdateServer = "https://updates.example/Latest2/";
 
         public delegate void myShowStatus(string text, int percent, bool done);
         public delegate void myShowResult(Image img, ushort[] pix);

@@ -128,7 +128,7 @@ namespace WelneNia
             imBrightness.MouseLeave += new MouseEventHandler(imBrightness_MouseLeave);
             imBrightness.MouseMove += new MouseEventHandler(imBrightness_MouseMove);
 
-            BrdMain_Stack.Children.Add(imBrightness);
+            if (ShowBrightness) BrdMain_Stack.Children.Add(imBrightness);
 
 
             // Image с цветовой окружностью
@@ -331,9 +331,9 @@ namespace WelneNia
         void imCircle_MouseMove(object sender, MouseEventArgs e)
          {
             System.Windows.Point p = e.GetPosition(null);
-            // The brightness bar lies to the left of the circle, so its width is subtracted as
-            // well as the same fixed offset used for the bar.
-            LastX = p.X - 12 - LWidth;
+            // The brightness bar, when shown, lies to the left of the circle, so its width is
+            // subtracted as well as the same fixed offset used for the bar.
+            LastX = p.X - 12 - (imBrightness.IsVisible ? LWidth : 0);
             LastY = p.Y - 12;
 
             if (SelectingInProgress)
@@ -551,20 +551,13 @@ namespace WelneNia
          {
             // The preview and the info fields are refreshed from r, g, b, h, s and l, so those
             // must be up to date before this call.
-            gdPreview.Brush = new SolidColorBrush(System.Windows.Media.Color.FromRgb((byte)(255 * r), (byte)(255 * g), (byte)(255 * b)));
+            gdPreview.Brush = new SolidColorBrush(System.Windows.Media.Color.FromRgb((byte)Math.Round(255 * r), (byte)Math.Round(255 * g), (byte)Math.Round(255 * b)));
             tbR.Text = (Math.Round(r * 255)).ToString();
             tbG.Text = (Math.Round(g * 255)).ToString();
             tbB.Text = (Math.Round(b * 255)).ToString();
             tbH.Text = (Math.Round(h)).ToString();
             tbS.Text = (Math.Round(s * 100)).ToString();
             tbL.Text = (Math.Round(l * 100)).ToString();
-
-            // Subscribers are notified before the border and the preset are updated. A handler
-            // that reads them sees the old colour.
-            if (Change != null)
-             {
-                Change(AssignedBorder, new RoutedEventArgs());
-            }
 
             if (AssignedBorder != null)
              {
@@ -596,6 +589,13 @@ namespace WelneNia
                     PCS.ColorG = (int)Math.Round(g * 255);
                     PCS.ColorB = (int)Math.Round(b * 255);
                 }
+            }
+
+            // Subscribers are notified after the border and the preset are updated, so a handler
+            // that reads them sees the new colour.
+            if (Change != null)
+             {
+                Change(AssignedBorder, new RoutedEventArgs());
             }
          }
 
@@ -630,7 +630,7 @@ namespace WelneNia
                      {
                         // Параметры текущей точки
                         double sat = dist / R;
-                        double hue = 180 + 180 * Math.Atan2(J - R, I - R) / Math.PI;
+                        double hue = 180 + 180 * Math.Atan2(J - Width / 2, I - Width / 2) / Math.PI;
                         double newl = l;
 
                         // Кольцо по наружным краям

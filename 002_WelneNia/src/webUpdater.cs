@@ -95,6 +95,10 @@ namespace WelneNia
                 success = false;
                 // transfer failed. Handler should display error
             }
+            finally
+            {
+                client.Dispose();
+            }
 
             if (success && File.Exists(downloadedFileName))
             {
@@ -180,7 +184,7 @@ namespace WelneNia
             }
 
             FileInfo fi = new FileInfo(System.Reflection.Assembly.GetEntryAssembly().Location);
-            Update("http://updates.example/Latest2/", fi.DirectoryName + "\\");
+            Update("https://updates.example/Latest2/", fi.DirectoryName + "\\");
         }
         public static bool IsGroupDownloaded(String group)
         {
@@ -279,6 +283,7 @@ namespace WelneNia
                         }
                     }
                 }
+                client.Dispose();
 
                 if (!downloadError)
                 {
