@@ -26,9 +26,9 @@ namespace Emgu.CV
             string encoder = Encoder(code);
             if (encoder == null)
                 throw new ArgumentException("VideoWriter: no encoder for the code '" + code + "'");
-            // MPEG-2 frames are stored bottom-up, as by the writer that the generator was made for:
+            // "mpg2" frames are stored bottom-up, as by the writer that the generator was made for:
             // the generator turns them over before it writes them.
-            string filters = (isColor ? "" : "hue=s=0,") + (code.ToUpperInvariant() == "MPG2" ? "vflip," : "");
+            string filters = (isColor ? "" : "hue=s=0,") + (code == "mpg2" ? "vflip," : "");
             string arguments = "-y -loglevel error -f rawvideo -pix_fmt bgr24 -s " + width + "x" + height + " -r " + fps + " -i - "
                 + (filters == "" ? "" : "-vf " + filters.TrimEnd(',') + " ")
                 + (code == "" ? "-c:v rawvideo -pix_fmt bgr24 " : "-c:v " + encoder + " -tag:v " + code + " ")
