@@ -10,17 +10,17 @@ using Xunit;
 
 namespace Tests
 {
-    // The slideshow generator (001_OpenCVTest) as a user runs it, then the rules it rests on.
+    // The slideshow generator (OpenCVTest) as a user runs it, then the rules it rests on.
     public class SlideshowTests
     {
         static readonly string Root = FindRoot();
-        static readonly string Exe = Path.Combine(Root, "001_OpenCVTest", "bin", "Debug", "net48", "OpenCVTest.exe");
+        static readonly string Exe = Path.Combine(Root, "OpenCVTest", "bin", "Debug", "net48", "OpenCVTest.exe");
         static readonly Type ProgramType = Assembly.LoadFrom(Exe).GetType("OpenCVTest.Program");
 
         static string FindRoot()
         {
             string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(dir, "001_OpenCVTest"))) dir = Path.GetDirectoryName(dir.TrimEnd('/', '\\'));
+            while (!Directory.Exists(Path.Combine(dir, "OpenCVTest"))) dir = Path.GetDirectoryName(dir.TrimEnd('/', '\\'));
             return dir;
         }
 
