@@ -86,46 +86,46 @@ namespace OpenCVTest
                                  second.Dispose();
                                  second = new Image<Bgr, byte>(files[i + 1].FullName);
                              }
-                             bool whnc = first.Width > width || first.Height > height;
-                             bool whnc2 = second.Width > width || second.Height > height;
+                             bool firstTooLarge = first.Width > width || first.Height > height;
+                             bool secondTooLarge = second.Width > width || second.Height > height;
                              // Only pictures larger than the frame are resized, with the aspect
                              // ratio kept so they fit inside it. Smaller pictures stay at their
                              // own size and are only centred.
-                             Image<Bgr, byte> firstN = whnc ? first.Resize(width, height, Emgu.CV.CvEnum.INTER.CV_INTER_CUBIC, true) : first;
-                             Image<Bgr, byte> secondN = whnc2 ? second.Resize(width, height, Emgu.CV.CvEnum.INTER.CV_INTER_CUBIC, true) : second;
-                             Image<Bgr, byte> first3 = new Image<Bgr, byte>(width, height);
-                             Image<Bgr, byte> second3 = new Image<Bgr, byte>(width, height);
-                             CopyInto(firstN, first3);
-                             CopyInto(secondN, second3); 
+                             Image<Bgr, byte> firstFitted = firstTooLarge ? first.Resize(width, height, Emgu.CV.CvEnum.INTER.CV_INTER_CUBIC, true) : first;
+                             Image<Bgr, byte> secondFitted = secondTooLarge ? second.Resize(width, height, Emgu.CV.CvEnum.INTER.CV_INTER_CUBIC, true) : second;
+                             Image<Bgr, byte> firstCanvas = new Image<Bgr, byte>(width, height);
+                             Image<Bgr, byte> secondCanvas = new Image<Bgr, byte>(width, height);
+                             CopyInto(firstFitted, firstCanvas);
+                             CopyInto(secondFitted, secondCanvas); 
 
                              if (codec == "mpg2")
                              {
-                                 first3._Flip(Emgu.CV.CvEnum.FLIP.VERTICAL);
-                                 second3._Flip(Emgu.CV.CvEnum.FLIP.VERTICAL);
+                                 firstCanvas._Flip(Emgu.CV.CvEnum.FLIP.VERTICAL);
+                                 secondCanvas._Flip(Emgu.CV.CvEnum.FLIP.VERTICAL);
                              }                             
 
                              for (int j = 0; j < duration; j++)
                              {
-                                 // pos2 turns positive only in the last fade frames of each
-                                 // picture. With duration 400 and fade 50, j=350 gives pos2=1 and
-                                 // alpha 0.02, and j=399 gives alpha 1.0, so the last frame shows
-                                 // only the next picture.
-                                 int pos2 = j + 1 - duration + fade;
-                                 double alpha = pos2 > 0 ? ((double)pos2) / ((double)fade) : 0;
+                                 // fadePosition turns positive only in the last fade frames of
+                                 // each picture. With duration 400 and fade 50, j=350 gives
+                                 // fadePosition=1 and alpha 0.02, and j=399 gives alpha 1.0, so
+                                 // the last frame shows only the next picture.
+                                 int fadePosition = j + 1 - duration + fade;
+                                 double alpha = fadePosition > 0 ? (double)fadePosition / fade : 0;
                                  Image<Bgr, byte> result = null;
                                  // While alpha is zero the centred first picture is written as is,
                                  // with no blend.
-                                 if (alpha != 0.0) result = first3.AddWeighted(second3, 1.0 - alpha, alpha, 0.0);
-                                 else result = first3;
+                                 if (alpha != 0.0) result = firstCanvas.AddWeighted(secondCanvas, 1.0 - alpha, alpha, 0.0);
+                                 else result = firstCanvas;
                                  Console.Write("*");
                                  slideShow.WriteFrame<Bgr, byte>(result);
-                                 if (result != first3) result.Dispose();
+                                 if (result != firstCanvas) result.Dispose();
                              }
-                             if (firstN != first) firstN.Dispose();
-                             if (secondN != second) secondN.Dispose();
+                             if (firstFitted != first) firstFitted.Dispose();
+                             if (secondFitted != second) secondFitted.Dispose();
                              second.Dispose();
-                             first3.Dispose();
-                             second3.Dispose();
+                             firstCanvas.Dispose();
+                             secondCanvas.Dispose();
                          }
                          // Progress after each picture, for example 1 of 4 gives 25.
                          int percent = (int)(100.0 * (i + 1) / count);                         
@@ -147,29 +147,29 @@ namespace OpenCVTest
             {
                 byte[] bytesSource = source.Bytes;
                 byte[] bytesDestination = destination.Bytes;
-                int count1 = bytesDestination.Length;
-                int count2 = bytesSource.Length;
-                int rowWidth1 = bytesDestination.Length / destination.Height;
+                int destinationLength = bytesDestination.Length;
+                int sourceLength = bytesSource.Length;
+                int destinationStride = bytesDestination.Length / destination.Height;
                 // Pixels per row are taken from the byte buffer length, not from Width. Rows with
                 // padding bytes therefore get the stride the buffer actually holds.
-                int rowWidth2srcreal = bytesSource.Length / source.Height / 3;
-                int rowWidth2src = bytesSource.Length / source.Height;
+                int sourceRowPixels = bytesSource.Length / source.Height / 3;
+                int sourceStride = bytesSource.Length / source.Height;
                 // These offsets centre the source in the destination. For a 600x400 source in a
                 // 720x480 frame, shiftX is 60 and shiftY is 40.
-                int shiftX = (destination.Width - rowWidth2srcreal) / 2;
+                int shiftX = (destination.Width - sourceRowPixels) / 2;
                 int shiftY = (destination.Height - source.Height) / 2;
                 for (int i = 0; i < source.Height; i++)
                 {
                     for (int j = 0; j < source.Width; j++)
                     {
-                        int position = (i + shiftY) * rowWidth1 + (shiftX + j) * 3;
-                        int position2 = i * rowWidth2src + j * 3;
+                        int position = (i + shiftY) * destinationStride + (shiftX + j) * 3;
+                        int sourcePosition = i * sourceStride + j * 3;
                         // Pixels whose offset falls past the end of either buffer are skipped.
-                        if (position + 2 < count1 && position2 + 2 < count2)
+                        if (position + 2 < destinationLength && sourcePosition + 2 < sourceLength)
                         {
-                            bytesDestination[position] = bytesSource[position2];
-                            bytesDestination[position + 1] = bytesSource[position2 + 1];
-                            bytesDestination[position + 2] = bytesSource[position2 + 2];
+                            bytesDestination[position] = bytesSource[sourcePosition];
+                            bytesDestination[position + 1] = bytesSource[sourcePosition + 1];
+                            bytesDestination[position + 2] = bytesSource[sourcePosition + 2];
                         }
                     }
                 }
