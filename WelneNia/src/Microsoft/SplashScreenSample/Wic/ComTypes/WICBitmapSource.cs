@@ -21,7 +21,7 @@ namespace Microsoft.SplashScreenSample.Wic.ComTypes
         /// PreserveSig = true means failures come back as a returned HRESULT, not as exceptions.
         /// Callers must check the value.
         /// </summary>
-        [DllImport("WindowsCodecs.dll", EntryPoint = "IWICBitmapSource_GetSize_Proxy", PreserveSig = true)]
+        [DllImport(MilDllNames.WindowsCodecs, EntryPoint = "IWICBitmapSource_GetSize_Proxy", PreserveSig = true)]
         internal static extern int GetSize(
             [In] 
             IntPtr THIS_PTR,
@@ -40,7 +40,7 @@ namespace Microsoft.SplashScreenSample.Wic.ComTypes
         /// <param name="cbPixelsSize">Size of the output buffer</param>
         /// <param name="pvPixels">HGlobal to write output straight to Rcw</param>
         /// <returns>HRESULT</returns>
-        [DllImport("WindowsCodecs.dll", EntryPoint = "IWICBitmapSource_CopyPixels_Proxy", PreserveSig = true)]
+        [DllImport(MilDllNames.WindowsCodecs, EntryPoint = "IWICBitmapSource_CopyPixels_Proxy", PreserveSig = true)]
         internal static extern int CopyPixels(
             [In]IntPtr THIS_PTR,
             [In][Out] ref Int32Rect prc,
@@ -53,13 +53,13 @@ namespace Microsoft.SplashScreenSample.Wic.ComTypes
     // instance of a WIC BitmapDecoder (IWICBitmapDecoder*)
     internal class WICBitmapDecoder 
     {
-        [DllImport("WindowsCodecs.dll", EntryPoint = "IWICBitmapDecoder_GetFrameCount_Proxy", PreserveSig = true)]
+        [DllImport(MilDllNames.WindowsCodecs, EntryPoint = "IWICBitmapDecoder_GetFrameCount_Proxy", PreserveSig = true)]
         internal static extern int GetFrameCount(
             IntPtr THIS_PTR,
             out uint pFrameCount
             );
 
-        [DllImport("WindowsCodecs.dll", EntryPoint = "IWICBitmapDecoder_GetFrame_Proxy", PreserveSig = true)]
+        [DllImport(MilDllNames.WindowsCodecs, EntryPoint = "IWICBitmapDecoder_GetFrame_Proxy", PreserveSig = true)]
         internal static extern int GetFrame(
             IntPtr THIS_PTR, 
             uint index, 
