@@ -32,22 +32,22 @@ namespace WelneNia
                         reader.Read();
                         reader.ReadStartElement("LocalSetup");
                         reader.ReadStartElement("NumberOfFiles");
-                        int nF = int.Parse(reader.ReadString());
+                        int numberOfFiles = int.Parse(reader.ReadString());
                         reader.ReadEndElement(); // number of files
 
                         reader.ReadStartElement("MajorVersion");
                         reader.ReadString();
                         reader.ReadEndElement(); // major version
 
-                        for (int n = 0; n < nF; n++)
+                        for (int n = 0; n < numberOfFiles; n++)
                         {
                             reader.ReadStartElement("LocalFile");
                             reader.ReadStartElement("FileName");
-                            String tfn = reader.ReadString();
+                            String fileName = reader.ReadString();
                             reader.ReadEndElement(); // Name
 
                             webFile wf = new webFile();
-                            wf.Name = tfn;
+                            wf.Name = fileName;
 
                             reader.ReadStartElement("Group");
                             wf.Group = reader.ReadString();
@@ -109,25 +109,25 @@ namespace WelneNia
                         reader.Read();
                         reader.ReadStartElement("WebSetup");
                         reader.ReadStartElement("NumberOfFiles");
-                        int nF = int.Parse(reader.ReadString());
+                        int numberOfFiles = int.Parse(reader.ReadString());
                         reader.ReadEndElement(); // number of files
 
                         reader.ReadStartElement("MajorVersion");
                         CurrentWebVesion = reader.ReadString();
                         reader.ReadEndElement(); // major version
 
-                        for (int n = 0; n < nF; n++)
+                        for (int n = 0; n < numberOfFiles; n++)
                         {
                             reader.ReadStartElement("WebFile");
                             reader.ReadStartElement("FileName");
-                            String tfn = reader.ReadString();
+                            String fileName = reader.ReadString();
                             reader.ReadEndElement(); // Name
 
                             webFile wf = new webFile();
                             bool exists = false;
                             foreach (webFile x in webFiles)
                             {
-                                if (x.Name == tfn)
+                                if (x.Name == fileName)
                                 {
                                     exists = true;
                                     wf = x;
@@ -136,7 +136,7 @@ namespace WelneNia
 
                             if (!exists)
                             {
-                                wf.Name = tfn;
+                                wf.Name = fileName;
                                 webFiles.Add(wf);
                             }
 
@@ -188,13 +188,13 @@ namespace WelneNia
         }
         public static bool IsGroupDownloaded(String group)
         {
-            bool r = true;
+            bool downloaded = true;
             FileInfo fi = new FileInfo(System.Reflection.Assembly.GetEntryAssembly().Location);
             foreach (webFile wf in webFiles)
             {
-                if (wf.Group == group && !File.Exists(fi.DirectoryName + "\\" + wf.Name)) r = false;
+                if (wf.Group == group && !File.Exists(fi.DirectoryName + "\\" + wf.Name)) downloaded = false;
             }
-            return r;
+            return downloaded;
         }
         public static void Update(String ServerFolder, string LocalFolder)
         {
@@ -314,8 +314,6 @@ namespace WelneNia
 
                                 if (File.Exists(LocalFolder + wf.Name + ".deploy"))
                                 {
-                                    FileInfo fi = new FileInfo(LocalFolder + wf.Name + ".deploy");
-
                                     if (File.Exists(LocalFolder + wf.Name + ".old")) File.Delete(LocalFolder + wf.Name + ".old");
                                     if (File.Exists(LocalFolder + wf.Name + ".zip")) File.Delete(LocalFolder + wf.Name + ".zip");
 
