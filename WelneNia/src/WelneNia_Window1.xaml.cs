@@ -23,7 +23,7 @@ namespace WelneNia
             bool ok = true;
             if (presetMatrix == null)
             {
-                double r0, g0, b0, r1, g1, b1, r2, g2, b2, rr1, gg1, bb1;
+                double r0, g0, b0, r1, g1, b1, r2, g2, b2, r3, g3, b3;
                 r0 = (bM2PColor1Before.Background as SolidColorBrush).Color.R;
                 g0 = (bM2PColor1Before.Background as SolidColorBrush).Color.G;
                 b0 = (bM2PColor1Before.Background as SolidColorBrush).Color.B;
@@ -33,9 +33,9 @@ namespace WelneNia
                 r2 = (bM2PColor2Before.Background as SolidColorBrush).Color.R;
                 g2 = (bM2PColor2Before.Background as SolidColorBrush).Color.G;
                 b2 = (bM2PColor2Before.Background as SolidColorBrush).Color.B;
-                rr1 = (bM2PColor2After.Background as SolidColorBrush).Color.R;
-                gg1 = (bM2PColor2After.Background as SolidColorBrush).Color.G;
-                bb1 = (bM2PColor2After.Background as SolidColorBrush).Color.B;
+                r3 = (bM2PColor2After.Background as SolidColorBrush).Color.R;
+                g3 = (bM2PColor2After.Background as SolidColorBrush).Color.G;
+                b3 = (bM2PColor2After.Background as SolidColorBrush).Color.B;
                 // A black target colour has a zero channel sum and cannot be rescaled.
                 if (r1 + g1 + b1 == 0) { ok = false; }
                 if (!ok) { M2PWrongInput(); return; }
@@ -46,27 +46,27 @@ namespace WelneNia
                 r1 *= k;
                 g1 *= k;
                 b1 *= k;
-                if (rr1 + gg1 + bb1 == 0) { ok = false; }
+                if (r3 + g3 + b3 == 0) { ok = false; }
                 if (!ok) { M2PWrongInput(); return; }
-                k = (r2 + g2 + b2) / (rr1 + gg1 + bb1);
-                rr1 *= k;
-                gg1 *= k;
-                bb1 *= k;   //Resulting color is ok!
+                k = (r2 + g2 + b2) / (r3 + g3 + b3);
+                r3 *= k;
+                g3 *= k;
+                b3 *= k;   //Resulting color is ok!
                 double x1, y1, x2, y2, x3, y3;
                 x1 = 0; x2 = 0; x3 = 0; y1 = 0; y2 = 0; y3 = 0;
                 // Each output channel is modelled as r + x1*(r-g) + x2*(r-b). The two before/after
                 // pairs give two equations for the two unknowns. A false return stops with the
                 // wrong-input message before any M2P coefficient is written.
                 ok = viMath.Solve2PointSystemSlow(
-                    r0 - g0, r0 - b0, r2 - g2, r2 - b2, r1 - r0, rr1 - r2,
+                    r0 - g0, r0 - b0, r2 - g2, r2 - b2, r1 - r0, r3 - r2,
                     ref x1, ref x2);
                 if (!ok) { M2PWrongInput(); return; }
                 ok = viMath.Solve2PointSystemSlow(
-                    g0 - r0, g0 - b0, g2 - r2, g2 - b2, g1 - g0, gg1 - g2,
+                    g0 - r0, g0 - b0, g2 - r2, g2 - b2, g1 - g0, g3 - g2,
                     ref y1, ref y2);
                 if (!ok) { M2PWrongInput(); return; }
                 ok = viMath.Solve2PointSystemSlow(
-                    b0 - r0, b0 - g0, b2 - r2, b2 - g2, b1 - b0, bb1 - b2,
+                    b0 - r0, b0 - g0, b2 - r2, b2 - g2, b1 - b0, b3 - b2,
                     ref x3, ref y3);
                 if (!ok) { M2PWrongInput(); return; }
                 // Each row of the matrix sums to 1 (for R: 1+x1+x2-x1-x2), so any gray with r=g=b
@@ -189,7 +189,6 @@ namespace WelneNia
             DWT01 = new float[16384];
             DWT11 = new float[16384];
             int N2 = 7;
-            int SquareSize = (int)Math.Pow(2, N2);
             VDWT.N2 = N2;
             VFilter.Progress = 0;
             VFilter.ProgressMax = 0;
@@ -265,24 +264,24 @@ namespace WelneNia
 
         private static void DWTShift(int[] Params)
         {
-            int j = Params[0];
-            int b = Params[1];
+            int grid = Params[0];
+            int channel = Params[1];
             int Ishift, Jshift;
             // There are four grids: unshifted, shifted by 63 in x, shifted by 63 in y, and shifted
             // in both. A shifted grid starts one tile earlier (index -1) so its first tile still
             // covers the left or top edge.
-            if ((j == 1) || (j == 3)) Ishift = 63; else Ishift = 0;
-            if ((j == 2) || (j == 3)) Jshift = 63; else Jshift = 0;
+            if ((grid == 1) || (grid == 3)) Ishift = 63; else Ishift = 0;
+            if ((grid == 2) || (grid == 3)) Jshift = 63; else Jshift = 0;
             // Each worker owns one of the four 16384-element (128*128) buffers, so tile data is
             // never shared between threads. Only YUVResult is shared.
             float[] Square = DWT00;
-            if (j == 1) Square = DWT10;
-            if (j == 2) Square = DWT01;
-            if (j == 3) Square = DWT11;
+            if (grid == 1) Square = DWT10;
+            if (grid == 2) Square = DWT01;
+            if (grid == 3) Square = DWT11;
             int iStart = 0; int jStart = 0;
             if (Ishift == 0) iStart = 0; else iStart = -1;
             if (Jshift == 0) jStart = 0; else jStart = -1;
-            int spStart = (int)Math.Pow(2, VDWT.N2);
+            int tileSize = (int)Math.Pow(2, VDWT.N2);
             for (int Isq = iStart; Isq * 100 < PicWidth; Isq++)
                 for (int Jsq = jStart; Jsq * 100 < PicHeight; Jsq++)
                 {
@@ -291,8 +290,8 @@ namespace WelneNia
                     // pixels.
                     int sqX = Isq * 100 - 14 + Ishift;
                     int sqY = Jsq * 100 - 14 + Jshift;
-                    for (int isq = 0; isq < spStart; isq++)
-                        for (int jsq = 0; jsq < spStart; jsq++)
+                    for (int isq = 0; isq < tileSize; isq++)
+                        for (int jsq = 0; jsq < tileSize; jsq++)
                         {
                             int shX = isq + sqX, shY = jsq + sqY;
                             // Coordinates outside the image are mirrored at the edge. For example,
@@ -303,16 +302,16 @@ namespace WelneNia
                             if (shY < 0) shY = -shY;
                             if (shX >= PicWidth) shX = shX - 2 * (shX - PicWidth) - 1;
                             if (shY >= PicHeight) shY = shY - 2 * (shY - PicHeight) - 1;
-                            int position = isq + jsq * spStart;
-                            int permanent_position = (shX) * 3 + shY * PicWidth * 3;
-                            permanent_position += b;
-                            if ((permanent_position >= 0) && (permanent_position < PicSize))
-                                Square[position] = YUV[permanent_position];
+                            int position = isq + jsq * tileSize;
+                            int picturePosition = (shX) * 3 + shY * PicWidth * 3;
+                            picturePosition += channel;
+                            if ((picturePosition >= 0) && (picturePosition < PicSize))
+                                Square[position] = YUV[picturePosition];
                         }
                     VDWT.PerformDWT(Square);
                     double coef;
-                    for (int i = 0; i < 128; i++)
-                        for (int k = 0; k < 128; k++)
+                    for (int i = 0; i < tileSize; i++)
+                        for (int k = 0; k < tileSize; k++)
                         {
                             if ((i + sqX >= 0) && (k + sqY >= 0) && (i + sqX < PicWidth) && (k + sqY < PicHeight))
                             {
@@ -335,9 +334,8 @@ namespace WelneNia
                                 // grids.
                                 lock (YUVResult)
                                 {
-                                    float previous_value = YUVResult[(i + sqX) * 3 + (k + sqY) * PicWidth * 3 + b];
-                                    YUVResult[(i + sqX) * 3 + (k + sqY) * PicWidth * 3 + b] = previous_value +
-                                        (float)(coef * Square[i + k * spStart] / 4);
+                                    YUVResult[(i + sqX) * 3 + (k + sqY) * PicWidth * 3 + channel] +=
+                                        (float)(coef * Square[i + k * tileSize] / 4);
                                 }
                             }
                         }
@@ -447,10 +445,9 @@ namespace WelneNia
             BFBlacks = sBFBlacks.Value / 10;
             BFContrast = sBFContrast.Value / 10;
             // These are per-channel gains. A slider value of 30 doubles the channel.
-            double br1 = 1 + sBF_R.Value / 30, br2 = 1 + sBF_G.Value / 30, br3 = 1 + sBF_B.Value / 30;
-            BF_R = br1;
-            BF_G = br2;
-            BF_B = br3;
+            BF_R = 1 + sBF_R.Value / 30;
+            BF_G = 1 + sBF_G.Value / 30;
+            BF_B = 1 + sBF_B.Value / 30;
             // A slider value of 1 gives 0 (no change), and 4 gives 1, which doubles saturation in
             // BFMultiCore.
             BF_Saturation = Math.Sqrt(sBFSaturation.Value) - 1;
@@ -488,11 +485,11 @@ namespace WelneNia
             double GrayColor = 32768;
             // Contrast pivots around the image's average level scaled to 16 bits, so that level is
             // left unchanged.
-            GrayColor = HystoAverage * (double)256 * (double)256;
+            GrayColor = HystoAverage * 256 * 256;
             double k = 1 + BFContrast / 10;
-            double[,] Daptat = null, temp = null, temp2 = null;
+            double[,] adaptation = null, adaptedToXYZ = null, whiteBalance = null;
             // The white-balance matrix is built only for a non-neutral temperature. Otherwise
-            // temp2 stays null, and the pixel loop uses it only under the same condition.
+            // whiteBalance stays null, and the pixel loop uses it only under the same condition.
             if (BFTemperature != 6500)
             {
                 double myx, myy;
@@ -500,9 +497,9 @@ namespace WelneNia
                 double[] myxyY = new double[] { myx, myy, 1 };
                 double[] myXYZ;
                 viColor.xyYToXYZ(myxyY, out myXYZ);
-                Daptat = viColor.PrepareBradfordMatrix(myXYZ, viColor.D65);
-                temp = viColor.MultMatrix(Daptat, viColor.sRGBtoXYZmatrix);
-                temp2 = viColor.MultMatrix(viColor.XYZtosRGBmatrix, temp);
+                adaptation = viColor.PrepareBradfordMatrix(myXYZ, viColor.D65);
+                adaptedToXYZ = viColor.MultMatrix(adaptation, viColor.sRGBtoXYZmatrix);
+                whiteBalance = viColor.MultMatrix(viColor.XYZtosRGBmatrix, adaptedToXYZ);
             }
             double R = 0, G = 0, B = 0, HUE = 0, L = 0, S = 0, r = 0, g = 0, b = 0;
             for (int i = i1; i < i2; i++)
@@ -563,9 +560,9 @@ namespace WelneNia
                     }
                     if (BFTemperature != 6500)
                     {
-                        r = temp2[0, 0] * R + temp2[1, 0] * G + temp2[2, 0] * B;
-                        g = temp2[0, 1] * R + temp2[1, 1] * G + temp2[2, 1] * B;
-                        b = temp2[0, 2] * R + temp2[1, 2] * G + temp2[2, 2] * B;
+                        r = whiteBalance[0, 0] * R + whiteBalance[1, 0] * G + whiteBalance[2, 0] * B;
+                        g = whiteBalance[0, 1] * R + whiteBalance[1, 1] * G + whiteBalance[2, 1] * B;
+                        b = whiteBalance[0, 2] * R + whiteBalance[1, 2] * G + whiteBalance[2, 2] * B;
                         R = r;
                         G = g;
                         B = b;
