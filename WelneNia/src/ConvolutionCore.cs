@@ -89,7 +89,7 @@ namespace WelneNia
     {
         private const double C = 0.0f;
 
-        private double temp;
+        private double xSquared;
 
         public override int Radius()
         {
@@ -103,15 +103,15 @@ namespace WelneNia
         public override double F(double x)
         {
             if (x < 0) x = -x;
-            temp = x * x;
+            xSquared = x * x;
             if (x < 1)
             {
-                x = (12 - 9 * C - 6 * C) * (x * temp) + (-18 + 12 * C + 6 * C) * temp + (6 - 2 * C);
+                x = (12 - 9 * C - 6 * C) * (x * xSquared) + (-18 + 12 * C + 6 * C) * xSquared + (6 - 2 * C);
                 return (x / 6.0f);
             }
             if (x < 2)
             {
-                x = (-C - 6 * C) * (x * temp) + (6 * C + 30 * C) * temp + (-12 * C - 48 * C) * x + (8 * C + 24 * C);
+                x = (-C - 6 * C) * (x * xSquared) + (6 * C + 30 * C) * xSquared + (-12 * C - 48 * C) * x + (8 * C + 24 * C);
                 return (x / 6.0f);
             }
             return 0.0;
@@ -120,7 +120,7 @@ namespace WelneNia
 
     class CubicConvolutionCore : ConvolutionCore
     {
-        private double temp;
+        private double xSquared;
 
         public override int Radius()
         {
@@ -144,11 +144,11 @@ namespace WelneNia
 
             if (x < 0) x = -x;
 
-            temp = x * x;
+            xSquared = x * x;
             // Piecewise cubic over radius 3. F(0) = 1 and F(1) = 1.333 − 2.333 + 1 = 0.
-            if (x <= 1) return 1.3333333333333333 * temp * x - 2.3333333333333335 * temp + 1.0f;
-            if (x <= 2) return -0.5833333333333334 * temp * x + 3.0f * temp - 4.916666666666667 * x + 2.5f;
-            if (x <= 3) return 0.08333333333333333 * temp * x - 0.6666666666666666 * temp + 1.75f * x - 1.5f;
+            if (x <= 1) return 1.3333333333333333 * xSquared * x - 2.3333333333333335 * xSquared + 1.0f;
+            if (x <= 2) return -0.5833333333333334 * xSquared * x + 3.0f * xSquared - 4.916666666666667 * x + 2.5f;
+            if (x <= 3) return 0.08333333333333333 * xSquared * x - 0.6666666666666666 * xSquared + 1.75f * x - 1.5f;
 
             return 0.0f;
         }
@@ -156,7 +156,7 @@ namespace WelneNia
 
     class CubicBSplineCore : ConvolutionCore
     {
-        private double temp;
+        private double xSquared;
 
         public override int Radius()
         {
@@ -173,8 +173,8 @@ namespace WelneNia
 
             if (x < 1)
             {
-                temp = x * x;
-                return (.5f * temp * x - temp + 2.0 / 3.0);
+                xSquared = x * x;
+                return (.5f * xSquared * x - xSquared + 2.0 / 3.0);
             }
             else if (x < 2)
             {

@@ -1611,7 +1611,7 @@ namespace WelneNia
         /// Progress fraction of the noise filter, shared with the threads that do the work.
         /// </summary>
         private static double NF_progress;
-        private static WaitCallback ab;
+        private static WaitCallback QueuedWork;
         #endregion
     }
 }

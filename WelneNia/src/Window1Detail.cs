@@ -519,7 +519,7 @@ namespace WelneNia
             HidePreviewTooltip();
             // The output is about to be overwritten; the procedure shows it again when it is done.
             FilterGroupShown = FilterGroup.None;
-            ab = state =>
+            QueuedWork = state =>
             {
                 proc();
                 FDispatcher.BeginInvoke(DispatcherPriority.Normal, new Action(() =>
@@ -536,7 +536,7 @@ namespace WelneNia
                     FilterAtWork = false;
                 }));
             };
-            ThreadPool.QueueUserWorkItem(ab);
+            ThreadPool.QueueUserWorkItem(QueuedWork);
         }
 
         public static void ThreadNFProc()

@@ -609,11 +609,10 @@ namespace WelneNia
             int o = 2;
             // This bitmap is 204 by 204 pixels: radius 100 plus a 2-pixel ring on each side.
             // diHueCircle.Rect then scales it into 200 by 200.
-            int a = (o + CircleRadius) * 2;
+            int Width = (o + CircleRadius) * 2;
             double R = CircleRadius;
 
-            int Width = a;
-            int Height = a;
+            int Height = Width;
 
             byte[] Bytes = new byte[Width * Height * 3];
 
